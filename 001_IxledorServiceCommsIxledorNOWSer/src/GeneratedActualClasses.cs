@@ -18,6 +18,8 @@ namespace Ixledor.ServiceComms.IxledorNOWServiceClient
         SOFTDISABLED = 2,
         [EnumMember]
         ENABLED = 3,
+        [EnumMember]
+        Disconnected = 4,
     }
 
 

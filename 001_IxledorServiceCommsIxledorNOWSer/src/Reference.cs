@@ -658,6 +658,15 @@ namespace Ixledor.ServiceComms.IxledorNOWServiceClient
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         NONE = 2,
+        
+        Open = NONE,
+        IxledorAPEncryptNone = NONE,
+        WPA2_PSK = WPA2,
+        WPA_PSK = WPA2,
+        Encrypt_WPAWPA2Mixed = WPA2,
+        MODE_DOT11_CIPHER_ALGO_WPA_USE_GROUP = WPA2,
+        MODE_DOT11_CIPHER_ALGO_WEP40 = WEP,
+        MODE_DOT11_CIPHER_ALGO_WEP104 = WEP,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
@@ -669,6 +678,15 @@ namespace Ixledor.ServiceComms.IxledorNOWServiceClient
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ADHOC = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Hosted = 2,
+        
+        AccessPoint = AP,
+        MODE_DOT11_BSS_TYPE_INFRASTRUCTURE = AP,
+        IxledorAPModeSmart = AP,
+        MODE_DOT11_BSS_TYPE_INDEPENDENT = ADHOC,
+        IxledorAPModeSimple = ADHOC,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
@@ -683,6 +701,9 @@ namespace Ixledor.ServiceComms.IxledorNOWServiceClient
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Removed = 2,
+        
+        Disassociated = Disconnected,
+        Deleted = Removed,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
@@ -706,6 +727,23 @@ namespace Ixledor.ServiceComms.IxledorNOWServiceClient
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Paused = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Failure = 6,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        BAD_VISTA_DRIVER = 7,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        UNKNOWN = 8,
+        
+        Active = Enabled,
+        ONLINE = Enabled,
+        Complete = Disabled,
+        OFFLINE = Disabled,
+        Retry = Restarting,
+        WAITING = Paused,
+        CANNOT_GO_ONLINE = Failure,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
