@@ -7,19 +7,12 @@ using System.Runtime.InteropServices;
 using Ixledor;
 using Ixledor.ui;
 using Ixledor.UiElements;
-using SHDocVw;
 using Ixledor.ServiceComms.IxledorNOWServiceClient;
 using log4net;
 using Ixledor.i18n;
 
 internal sealed partial class MainForm : Form
 {
-    [DllImport("user32.dll", EntryPoint = "GetSystemMetrics")]
-    private static extern int GetSystemMetrics(SystemMetric metric);
-
-    [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Unicode)]
-    public static extern IntPtr SendMessage(IntPtr hWnd, uint msg, uint wParam, uint lParam);
-
     internal void SetValues()
     {
         try

@@ -7,15 +7,11 @@ using System.Collections.Generic;
 using System.Reflection;
 using Ixledor.ui;
 using Ixledor.ServiceComms;
+using IxledorNOWServiceClient = Ixledor.ServiceComms.IxledorNOWServiceClient;
 using Ixledor.UiElements;
 
 internal sealed partial class MainForm : Form
 {
-    [DllImport("user32.dll")]
-    private static extern int GetSystemMetrics(SystemMetric smIndex);
-    [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-    public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, uint wParam, uint lParam);
-
     #region UI Control Management
 
     #region ComboBox Management

@@ -20,20 +20,17 @@ using Ixledor.ui;
 using Ixledor.UiElements;
 
 using log4net;
+using LaunchForm = MainForm;
 
 internal sealed partial class MainForm : Form
 {
-    [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-    public static extern IntPtr SendMessage(IntPtr hWnd, /*UINT*/uint Msg , uint wParam , uint lParam);
-    [DllImport("user32", EntryPoint = "GetSystemMetrics")]
-    private static extern int GetSystemMetrics(SystemMetric metric);
     private void ApplyServiceStatus(IxledorNOWStatus status)
     {
         // While offline, the service status is ignored. IsWorking() chooses between Initializing
         // and ServiceDown.
         if (!this.isOnline)
         {
-            if (this.IsWorking())
+            if (IsWorking())
             {
                 this.RequestState(ConnectionState.Initializing);
                 return;
@@ -130,10 +127,6 @@ internal sealed partial class MainForm : Form
         Console.WriteLine("Service disable or enable");
         this.comboLabel.Visible = true;
         this.interfaceCombo.Visible = true;
-    }
-    internal void RefreshView()
-    {
-        this.UpdateView();
     }
     internal void ShowSettingsControls()
     {

@@ -10,12 +10,6 @@ using Scannify;
 
 internal sealed partial class MainForm : System.Windows.Forms.Form
 {
-    [DllImport("user32.dll")]
-    private static extern int GetSystemMetrics(SystemMetric smIndex);
-
-    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
-    public static extern IntPtr SendMessage(IntPtr windowHandle, UInt32 message, UInt32 param1, UInt32 param2);
-
     private void ValidateSsid(ref bool error, ref string errorStr)
     {
         // errorMsg is the short text for ssidErrorLabel; it stays empty when the name passes,
@@ -123,7 +117,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             bool error = true;
             string es = string.Empty;
 
-            this.CheckChannelCombo(ref error, ref es);
+            this.ValidateInterface(ref error, ref es);
 
             if (!error)
             {
@@ -159,7 +153,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             bool error = true;
             string es = string.Empty;
 
-            this.CheckModeCombo(ref error, ref es);
+            this.ValidateMode(ref error, ref es);
 
             if (!error)
             {
@@ -199,7 +193,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             bool error = true;
             string es = string.Empty;
 
-            this.CheckNetworkPassword(ref error, ref es);
+            this.ValidatePassword(ref error, ref es);
             // es is cleared so the SSID tooltip and errorBox show only SSID problems, not the
             // password message left by CheckNetworkPassword. The error flag is still shared
             // between the two checks.
@@ -234,7 +228,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             bool error = true;
             string es = string.Empty;
 
-            this.CheckApAdapterCombo(ref error, ref es);
+            this.ValidateAdapter(ref error, ref es);
 
             if (!error)
             {
@@ -318,7 +312,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         // The field is written before the switches, because RefreshView at the end reads it
         // through GetState.
         currentState = inState;
-        this.UpdateTrayState(currentState);
+        this.SetShareRunningState(currentState);
 
         // Transitional states lock every input and show the wait cursor. In ServiceDown the inputs
         // stay locked but actionButton stays enabled.
@@ -580,7 +574,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
     {
         // The tray is updated on every call, even when the status is unchanged. The form itself
         // refreshes only on change.
-        this.UpdateTrayStatus(value);
+        this.ApplyServiceStatus(value);
         if (value != nowStatus)
         {
             nowStatus = value;
@@ -691,7 +685,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
                             // overridden by the user.
                             if (HasInternet())
                             {
-                                if (IsSlowLink(GetIxledorInfo().upstreamInterface))
+                                if (!IsSlowLink(GetIxledorInfo().upstreamInterface))
                                 {
                                     connectionIcon.Image = IconLibrary.GetInternetIcon();
                                     this.toolTip.SetToolTip(connectionIcon, Branding.Constants.IxledorConnectionStatusOnline);
@@ -992,8 +986,8 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             log.Debug("Initializing Complete");
             updateTable();
             // Get the services list
-            llGetServices(ixledorState.data.currentAPGuid, ixledorState.apList);
-            llInitAdapterCombo(ixledorState.data.internetGuid, ixledorState.adaptList);
+            UpdateInternetList(ixledorState.data.currentAPGuid, ixledorState.apList);
+            UpdateInterfaceList(ixledorState.data.internetGuid, ixledorState.adaptList);
         }
         catch (Exception oops)
         {

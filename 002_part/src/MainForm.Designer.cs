@@ -264,7 +264,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.minimizeButton.TabIndex = 8;
         this.minimizeButton.TabStop = false;
         this.minimizeButton.UseNativeDraw = false;
-        this.minimizeButton.Click += new System.EventHandler(this.minimizeButton_Click);
+        this.minimizeButton.Click += new System.EventHandler(this.closeButton_Click);
         // 
         // statusLabel
         // 
@@ -310,7 +310,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.infoButton.TabStop = false;
         this.toolTip.SetToolTip(this.infoButton, "Start Wi-Fi Sharing");
         this.infoButton.UseNativeDraw = false;
-        this.infoButton.Click += new System.EventHandler(this.OnMenuButtonClick);
+        this.infoButton.Click += new System.EventHandler(this.moreButton_clicked);
         // 
         // powerButton
         // 
@@ -380,7 +380,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.tabControl.TabIndex = 1;
         this.tabControl.TabPadding = new System.Windows.Forms.Padding(3, 2, 3, 0);
         this.tabControl.Text = "mainTabsControl";
-        this.tabControl.TabPageSwitching += new System.EventHandler(this.tabControl_TabPageSwitching);
+        this.tabControl.TabPageSwitching += new System.EventHandler(this.LeftPanelButtonClicked);
         // 
         // disabledPage
         // 
@@ -488,8 +488,8 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.passwordBox.Size = new System.Drawing.Size(271, 20);
         this.passwordBox.TabIndex = 3;
         this.passwordBox.TextChanged += new System.EventHandler(this.OnSecondaryActionRequested);
-        this.passwordBox.Leave += new System.EventHandler(this.passwordBox_Leave);
-        this.passwordBox.Enter += new System.EventHandler(this.passwordBox_Enter);
+        this.passwordBox.Leave += new System.EventHandler(this.HidePasswordChar);
+        this.passwordBox.Enter += new System.EventHandler(this.ShowPasswordChar);
         // 
         // ssidBox
         // 
@@ -925,7 +925,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.resetButton.TabIndex = 11;
         this.resetButton.Text = "Start Wi-Fi Sharing";
         this.resetButton.UseVisualStyleBackColor = false;
-        this.resetButton.Click += new System.EventHandler(this.resetButton_Click);
+        this.resetButton.Click += new System.EventHandler(this.adapterList_SelectedIndexChanged);
         // 
         // logoBox
         // 
@@ -1057,7 +1057,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.autoStartCheckBox.TabIndex = 3;
         this.autoStartCheckBox.Text = "Disable hotspot when computer goes idle";
         this.autoStartCheckBox.UseVisualStyleBackColor = true;
-        this.autoStartCheckBox.CheckStateChanged += new System.EventHandler(this.autoStartCheckBox_CheckStateChanged);
+        this.autoStartCheckBox.CheckStateChanged += new System.EventHandler(this.OnLocalAccessChanged);
         // 
         // internetCheckBox
         // 
@@ -1071,7 +1071,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.internetCheckBox.TabIndex = 1;
         this.internetCheckBox.Text = "Allow other devices to interact with my computer";
         this.internetCheckBox.UseVisualStyleBackColor = true;
-        this.internetCheckBox.CheckStateChanged += new System.EventHandler(this.internetCheckBox_CheckStateChanged);
+        this.internetCheckBox.CheckStateChanged += new System.EventHandler(this.OnInternetAccessChanged);
         // 
         // upgradeButton
         // 
@@ -1240,8 +1240,8 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
         this.TopMost = true;
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
-        this.ResizeEnd += new System.EventHandler(this.MainForm_ResizeEnd);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+        this.ResizeEnd += new System.EventHandler(this.ToolStripVisibilityChanged);
         this.rootLayout.ResumeLayout(false);
         this.trayMenu.ResumeLayout(false);
         this.contentLayout.ResumeLayout(false);

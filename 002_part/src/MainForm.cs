@@ -424,15 +424,15 @@ internal sealed partial class MainForm : Form
 		Thread thr;
 		Errors err;
 		ThreadStart ts = null;
-		NewWindowDel nwd = new NewWindowDel();
-		nwd.URL = Url;
+		UrlOpener nwd = new UrlOpener();
+		nwd.Url = Url;
 
 		try
 		{
-			System.Console.WriteLine(nwd.URL);
+			System.Console.WriteLine(nwd.Url);
 			if (ts == null)
 			{
-				ts = new ThreadStart(nwd.NewWindowExecute);
+				ts = new ThreadStart(nwd.OpenUrl);
 			}
 			thr = new Thread(ts);
 			thr.Start();
@@ -1050,8 +1050,8 @@ internal sealed partial class MainForm : Form
 					passwordBox.Text = ixledorState.data.password;
 				}
 
-				SetUpstreamList(ixledorState.data.currentAPGuid, ixledorState.apList);
-				this.SetAdapterList(ixledorState.data.internetGuid, ixledorState.adaptList);
+				UpdateInternetList(ixledorState.data.currentAPGuid, ixledorState.apList);
+				this.UpdateInterfaceList(ixledorState.data.internetGuid, ixledorState.adaptList);
 			}
 		}
 		catch (Exception exception)
