@@ -13,16 +13,26 @@ public class ServiceClientTests
     internal const string AdapterGuid = "{00000000-0000-4000-8000-0000000000a1}";
     internal const string InterfaceGuid = "{00000000-0000-4000-8000-0000000000b1}";
 
-    /// <summary>A data file for the stand-in: one adapter, one interface, one connected device.</summary>
+    /// <summary>The stand-in's data in the tests: adapters and interfaces for each validation rule, two
+    /// clonable networks and two devices.</summary>
+    internal const string Data = "<hotspot>"
+        + "<settings ssid='TestNet' password='test-pass-1' adapter='" + AdapterGuid + "' internet='" + InterfaceGuid + "' mode='AP:WPA2'/>"
+        + "<adapter guid='" + AdapterGuid + "' name='Test Adapter' modes='AP:WPA2 AP:NONE ADHOC:WEP Hosted:WPA2'/>"
+        + "<adapter guid='{00000000-0000-4000-8000-0000000000a2}' name='Unplugged Adapter' state='Disconnected' modes='AP:WPA2'/>"
+        + "<interface guid='" + InterfaceGuid + "' name='Test Uplink' speed='100000000' hasInternet='true'><setting name='DNS' value='automatic'/></interface>"
+        + "<interface guid='{00000000-0000-4000-8000-0000000000b2}' name='Slow Uplink' speed='256000' hasInternet='true'/>"
+        + "<interface guid='{00000000-0000-4000-8000-0000000000b3}' name='Offline Uplink' warnNoInternet='true'/>"
+        + "<interface guid='{00000000-0000-4000-8000-0000000000b4}' name='Virtual Uplink' type='9' hasInternet='true'/>"
+        + "<interface guid='" + AdapterGuid + "' name='Adapter Uplink' hasInternet='true'/>"
+        + "<network ssid='CoffeeShop' password='latte-2026'/><network ssid='Office' password='office-wifi-9'/>"
+        + "<device mac='AA-00-00-00-00-01' ip='127.0.0.21' hostname='dev1' state='Connected'/>"
+        + "<device mac='AA-00-00-00-00-02' ip='127.0.0.22' hostname='dev2' state='Disconnected' local='false'/>"
+        + "</hotspot>";
+
     internal static string WriteDataFile()
     {
         string path = Path.GetTempFileName();
-        File.WriteAllText(path, "<hotspot>"
-            + "<settings ssid='TestNet' password='test-pass-1' adapter='" + AdapterGuid + "' internet='" + InterfaceGuid + "' mode='AP:WPA2'/>"
-            + "<adapter guid='" + AdapterGuid + "' name='Test Adapter' modes='AP:WPA2 AP:NONE'/>"
-            + "<interface guid='" + InterfaceGuid + "' name='Test Uplink' speed='100000000' hasInternet='true'/>"
-            + "<device mac='AA-00-00-00-00-01' ip='127.0.0.21' hostname='dev1' state='Connected'/>"
-            + "</hotspot>");
+        File.WriteAllText(path, Data);
         return path;
     }
 
@@ -66,7 +76,7 @@ public class ServiceClientTests
             Assert.Equal(IxledorAPEncrypt.NONE, state.data.currentAPMode.enc);
             Assert.True(state.data.running);
             Assert.Equal("Test Adapter", state.apList[0].Name);
-            Assert.Equal(2, state.apList[0].SupportedModes.Length);
+            Assert.Equal(4, state.apList[0].SupportedModes.Length);
             Assert.Equal("Test Uplink", state.adaptList[0].Name);
 
             client.SetDoNotTrack(true);

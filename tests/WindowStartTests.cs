@@ -15,7 +15,7 @@ public class WindowStartTests
             Assert.Equal("test-pass-1", window.Get<ExtensionedTextBox>("passwordBox").Text);
             Assert.Equal("Test Adapter", window.Get<FlatComboBox>("adapterCombo").Text);
             Assert.Equal("Test Uplink", window.Get<FlatComboBox>("interfaceCombo").Text);
-            Assert.Equal(2, window.Get<FlatComboBox>("modeCombo").Items.Count);
+            Assert.Equal(4, window.Get<FlatComboBox>("modeCombo").Items.Count);
             Assert.True(window.WaitFor(() => window.State == "Disabled"), window.State);
             Assert.Equal(Branding.Button_LaunchForm_Start, window.Get<Button>("actionButton").Text);
             Assert.Empty(window.Messages);

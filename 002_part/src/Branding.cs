@@ -39,6 +39,9 @@ internal static class Branding
 	public const string Menu_License = "Licence";
 	public const string Menu_Clone = "Clone a network";
 	public const string Menu_Exit = "Exit";
+	public const string Menu_WpsPin = "Connect a device with a WPS PIN";
+	public const string Menu_WpsPushButton = "Connect a device with the WPS button";
+	public const string Menu_FactoryReset = "Reset the service's options";
 
 	internal static class Constants
 	{

@@ -415,6 +415,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
                 break;
         }
 
+        UpdateWpsMenu();
         RefreshView();
     }
 

@@ -335,6 +335,7 @@ internal sealed partial class MainForm : Form
 						serviceClient.ReloadWith(settings);
 					else
 						serviceClient.StartWith(settings);
+					SetState(serviceClient.GetState());
 					break;
 				default:
 					return;
@@ -479,4 +480,21 @@ internal sealed partial class MainForm : Form
 	}
 
 	private void updateTable() { UpdateClientList(); }
+
+	private ToolStripMenuItem wpsPushButtonItem;
+
+	/// <summary>The tray's submenu of the running network (WPS and reset) shows while the hotspot runs.</summary>
+	private void UpdateWpsMenu()
+	{
+		menuItemFour.Visible = currentState == ConnectionState.Enabled || currentState == ConnectionState.Update;
+		menuItemFour.Text = ixledorState.data.ssid;
+		menuItemFive.Text = Branding.Menu_WpsPin;
+		wpsPushButtonItem.Text = Branding.Menu_WpsPushButton;
+		menuItemSix.Text = Branding.Menu_FactoryReset;
+	}
+
+	private void OnWpsPushButtonClick(object sender, EventArgs e)
+	{
+		new Thread(new ThreadStart(StartWpsSession)).Start();
+	}
 }

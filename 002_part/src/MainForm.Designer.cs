@@ -94,6 +94,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.menuItemFour = new System.Windows.Forms.ToolStripMenuItem();
         this.menuItemFive = new System.Windows.Forms.ToolStripMenuItem();
         this.menuItemSix = new System.Windows.Forms.ToolStripMenuItem();
+        this.wpsPushButtonItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolTip = new System.Windows.Forms.ToolTip(this.components);
         this.statusView = new StatusView();
         this.rootLayout.SuspendLayout();
@@ -1194,6 +1195,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         // 
         this.menuItemFour.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.menuItemFive,
+        this.wpsPushButtonItem,
         this.menuItemSix});
         this.menuItemFour.Name = "supportThisShareToolStripMenuItem";
         this.menuItemFour.Size = new System.Drawing.Size(140, 22);
@@ -1213,6 +1215,13 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.menuItemSix.Size = new System.Drawing.Size(139, 22);
         this.menuItemSix.Text = "";
         this.menuItemSix.Click += new System.EventHandler(this.OnResetClick);
+        // 
+        // wpsPushButtonItem
+        // 
+        this.wpsPushButtonItem.Name = "wpsPushButtonItem";
+        this.wpsPushButtonItem.Size = new System.Drawing.Size(139, 22);
+        this.wpsPushButtonItem.Text = "";
+        this.wpsPushButtonItem.Click += new System.EventHandler(this.OnWpsPushButtonClick);
         // 
         // toolTip
         // 
