@@ -31,7 +31,7 @@ internal sealed class ClientTile : Panel
 		nameLabel.Dock = renameBox.Dock = DockStyle.Top;
 		detailLabel.Dock = DockStyle.Bottom;
 		renameBox.Visible = false;
-		renameBox.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) nameLabel.Focus(); };
+		renameBox.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) Rename(); };
 		renameBox.Leave += delegate { Rename(); };
 		Controls.AddRange(new Control[] { detailLabel, nameLabel, renameBox, avatar });
 		ContextMenuStrip = new ContextMenuStrip();
@@ -141,6 +141,8 @@ internal sealed class ClientTile : Panel
 	/// <summary>Sends the name the user typed to the service as the device's display name.</summary>
 	private void Rename()
 	{
+		if (!renameBox.Visible)
+			return;
 		renameBox.Visible = false;
 		if (renameBox.Text.Length == 0 || renameBox.Text == NameOf(Data))
 			return;

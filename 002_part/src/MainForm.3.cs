@@ -401,7 +401,7 @@ internal sealed partial class MainForm : Form
                     clientPanel.SuspendLayout();
                     accessPanel.SuspendLayout();
                     List<ClientTile> clientUis = new List<ClientTile>();
-                    foreach (ClientTile clienttemp in clientPanel.Controls)
+                    foreach (ClientTile clienttemp in new System.Collections.ArrayList(clientPanel.Controls))
                     {
                         // found starts true and here means "should be removed". A tile survives
                         // only if some non-Deleted client with the same MAC is in the new data.
@@ -417,15 +417,15 @@ internal sealed partial class MainForm : Form
                         }
                         if (found == true)
                         {
-                            // Removing from clientPanel.Controls while a foreach walks it can skip
-                            // the next tile. Such a tile stays for this pass.
+                            // The walk is over a copy of the panel's tiles, so removing one here
+                            // skips none of the others.
                             clientPanel.Controls.Remove(clienttemp);
                             RemoveClient((IxledorNOWServiceClient.IxledorNOWClientData)clienttemp.Tag);
                         }
                         else
                             clientUis.Add(clienttemp);
                     }
-                    foreach (ClientTile clienttemp in accessPanel.Controls)
+                    foreach (ClientTile clienttemp in new System.Collections.ArrayList(accessPanel.Controls))
                     {
                         bool found = true;
                         foreach (IxledorNOWServiceClient.IxledorNOWClientData x in clientdatarray)

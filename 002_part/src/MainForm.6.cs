@@ -107,7 +107,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 			catch (Exception e)
 			{
 				Errors err = new Errors();
-				err.errorText = StringTable.Get(-121963058);
+				err.errorText = StringTable.Get(-121963058) + Url;
 				err.errorCode = 3473965057u;
 				Exceptions.ShowErrorForException(err, StringTable.Get(-121966878), MainForm.log, e);
 			}

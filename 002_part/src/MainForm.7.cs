@@ -360,10 +360,13 @@ internal sealed partial class MainForm : Form
 		SetWorking(true);
 	}
 
+	/// <summary>The refresh button: reads the service's data again and rescans the devices for services.</summary>
 	private void OnRefreshRequested(object sender, EventArgs e)
 	{
 		RequestState(ConnectionState.Refreshing);
 		new Thread(new ThreadStart(RefreshStatus)).Start();
+		SetServiceFoundOptions();
+		ScanClientsForServices();
 	}
 
 	private void OnPrimaryActionRequested(object sender, EventArgs e)
