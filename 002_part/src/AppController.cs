@@ -86,8 +86,24 @@ internal sealed class AppController
 	{
 		if (trayIcon == null)
 			return;
-		string text = AppInfo.GetInstance().NameShort + ": " + status + (internet ? ", internet" : string.Empty) + ", " + clientCount + " devices";
+		string text = AppInfo.GetInstance().NameShort + ": " + StatusText(status) + (internet ? ", internet" : string.Empty) + ", " + clientCount + " devices";
 		trayIcon.Text = text.Length > 63 ? text.Substring(0, 63) : text;
+	}
+
+	private static string StatusText(IxledorNOWStatus status)
+	{
+		switch (status)
+		{
+			case IxledorNOWStatus.Enabled: return Branding.Constants.IxledorNOWConnectionStatusReady;
+			case IxledorNOWStatus.Disabled: return Branding.Constants.IxledorNOWConnectionStatusOffline;
+			case IxledorNOWStatus.Starting:
+			case IxledorNOWStatus.Stopping:
+			case IxledorNOWStatus.Restarting: return Branding.Header_LaunchForm_Initializing;
+			case IxledorNOWStatus.Paused: return Branding.Constants.IxledorNOWConnectionStatusWaiting;
+			case IxledorNOWStatus.Failure: return Branding.Constants.IxledorNOWConnectionStatusCannotConnect;
+			case IxledorNOWStatus.BAD_VISTA_DRIVER: return Branding.Constants.IxledorNOWConnectionStatusCannotSetHotspot;
+			default: return Branding.Constants.IxledorNOWConnectionStatusUnknown;
+		}
 	}
 
 	/// <summary>Ends the program: the monitor thread stops and closes the connection, the tray icon goes.</summary>

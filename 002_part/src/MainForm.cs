@@ -409,9 +409,10 @@ internal sealed partial class MainForm : Form
 
 	private void OnFormClosing(object sender, CancelEventArgs e)
 	{
-		// Closing the window is always cancelled, so the form is hidden or kept rather than closed
-		// by the user.
+		// Closing the window is always cancelled, so the form is hidden rather than closed by the
+		// user.
 		e.Cancel = true;
+		SaveHeightAndHide();
 	}
 
 	private void OnDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -1014,6 +1015,7 @@ internal sealed partial class MainForm : Form
 			}
 
 			bannerList.Height = Math.Min(120, Math.Max(20, viewHeight));
+			bannerList.Visible = bannerList.Items.Count > 0;
 			if (viewHeight > 120)
 			{
 				bannerList.Columns[0].Width = 250 - GetSystemMetrics(SystemMetric.VerticalScrollbarWidth);
