@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using Ixledor.ServiceComms.IxledorNOWServiceClient;
 using Ixledor.UiElements;
@@ -88,7 +87,7 @@ public class WindowDeviceTests
             ClickMenu(dev1, "Rename");
             TextBox rename = dev1.Controls.OfType<TextBox>().Single();
             rename.Text = "Living room TV";
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rename, new object[] { EventArgs.Empty });
+            WindowTestSupport.Raise(rename, "OnLeave", EventArgs.Empty);
             Assert.Equal("Living room TV", window.Service.GetClients()[0].displayName);
             Assert.Equal("Living room TV", dev1.Text);
 
@@ -114,7 +113,7 @@ public class WindowDeviceTests
             Assert.True(upgrade.Visible);
             Assert.True(window.Get<PictureButton>("helpButton").Visible);
 
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(upgrade, new object[] { EventArgs.Empty });
+            WindowTestSupport.Raise(upgrade, "OnClick", EventArgs.Empty);
             Assert.True(window.WaitFor(() => window.Messages.Count > 0));
             Assert.Contains("https://www.localhost/upgrade", window.Messages[0]);
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -13,16 +12,6 @@ using Xunit;
 [Collection("Window")]
 public class WindowMenuTests
 {
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-    }
-
-    private static void Raise(Control control, string method, EventArgs e)
-    {
-        control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-    }
-
     private static void ClickMenu(WindowTestSupport window, string text)
     {
         window.Controller.GetContextMenu().Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
@@ -34,11 +23,11 @@ public class WindowMenuTests
         using (WindowTestSupport window = new WindowTestSupport(true))
         {
             window.WaitUntilLoaded();
-            NotifyIcon tray = Field<NotifyIcon>(window.Controller, "trayIcon");
+            NotifyIcon tray = WindowTestSupport.Field<NotifyIcon>(window.Controller, "trayIcon");
             Assert.Same(window.Form.TrayContextMenu, tray.ContextMenuStrip);
             Assert.Equal("Back end: Wi-Fi Sharing is off, internet, 1 devices", tray.Text);
 
-            Raise(window.Get<PictureButton>("minimizeButton"), "OnClick", EventArgs.Empty);
+            WindowTestSupport.Raise(window.Get<PictureButton>("minimizeButton"), "OnClick", EventArgs.Empty);
             Assert.False(window.Form.Visible);
             ClickMenu(window, Branding.Menu_ShowWindow);
             Assert.True(window.WaitFor(() => window.Form.Visible));
@@ -64,11 +53,11 @@ public class WindowMenuTests
             window.WaitUntilLoaded();
             ClickMenu(window, Branding.Menu_About);
             AboutForm about = Application.OpenForms.OfType<AboutForm>().Single();
-            Assert.StartsWith("Back end", Field<Label>(about, "nameLabel").Text);
-            LinkLabel link = Field<LinkLabel>(about, "websiteLink");
+            Assert.StartsWith("Back end", WindowTestSupport.Field<Label>(about, "nameLabel").Text);
+            LinkLabel link = WindowTestSupport.Field<LinkLabel>(about, "websiteLink");
             Assert.Contains("www", link.Text);
             Assert.Contains("localhost", link.Text);
-            Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            WindowTestSupport.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
             Assert.True(window.WaitFor(() => window.Messages.Count > 0));
             Assert.EndsWith(link.Text, window.Messages[0]);
             about.Close();
@@ -83,17 +72,17 @@ public class WindowMenuTests
             window.WaitUntilLoaded();
             ClickMenu(window, Branding.Menu_License);
             LicenseForm licence = Application.OpenForms.OfType<LicenseForm>().Single();
-            TextBox key = Field<TextBox>(licence, "ApplicationRegistrationKey");
-            TextBox name = Field<TextBox>(licence, "ApplicationRegistrationName");
-            Label notice = Field<Label>(licence, "NoticeMessage");
+            TextBox key = WindowTestSupport.Field<TextBox>(licence, "ApplicationRegistrationKey");
+            TextBox name = WindowTestSupport.Field<TextBox>(licence, "ApplicationRegistrationName");
+            Label notice = WindowTestSupport.Field<Label>(licence, "NoticeMessage");
             Assert.Equal(string.Empty, key.Text);
 
             key.Text = "ABCD-1234";
             Assert.Equal(System.Drawing.Color.Red, notice.ForeColor);
             Assert.Equal(LicenseServer.LicenseServerClient.RefusedMessage, notice.Text);
-            Field<Button>(licence, "ButtonOK").PerformClick();
+            WindowTestSupport.Field<Button>(licence, "ButtonOK").PerformClick();
             Assert.True(licence.Visible);
-            Field<Button>(licence, "ButtonCancel").PerformClick();
+            WindowTestSupport.Field<Button>(licence, "ButtonCancel").PerformClick();
             Assert.False(licence.Visible);
             Assert.Equal(string.Empty, key.Text);
 
@@ -105,13 +94,13 @@ public class WindowMenuTests
                 boxes[1].Text = "WXYZ-9876";
                 dialog.DialogResult = DialogResult.OK;
             };
-            Field<Button>(licence, "ButtonRegistration").PerformClick();
+            WindowTestSupport.Field<Button>(licence, "ButtonRegistration").PerformClick();
             Assert.Equal("WXYZ-9876", key.Text);
             Assert.Equal("Jo Doe", name.Text);
             Assert.Equal(System.Drawing.Color.Red, notice.ForeColor);
 
             key.Text = string.Empty;
-            Field<Button>(licence, "ButtonOK").PerformClick();
+            WindowTestSupport.Field<Button>(licence, "ButtonOK").PerformClick();
             Assert.True(window.WaitFor(() => window.Messages.Count > 0));
             Assert.False(licence.Visible);
             Assert.Equal("Automatic (Free)", window.Get<FlatComboBox>("interfaceCombo").Items.Cast<object>().Select(i => i.ToString()).First(i => i.StartsWith("Automatic")));
@@ -143,15 +132,15 @@ public class WindowMenuTests
 
                 ContextMenuStrip menu = window.Get<ContextMenuStrip>("trayMenu");
                 System.ComponentModel.CancelEventArgs opening = new System.ComponentModel.CancelEventArgs();
-                Raise(menu, "OnOpening", opening);
+                WindowTestSupport.Raise(menu, "OnOpening", opening);
                 Assert.True(opening.Cancel);
 
                 list.Items[1].Selected = true;
-                Raise(list, "OnItemActivate", EventArgs.Empty);
+                WindowTestSupport.Raise(list, "OnItemActivate", EventArgs.Empty);
                 Assert.True(window.WaitFor(() => window.Messages.Count > 0));
                 Assert.Contains("https://news.localhost/2", window.Messages[0]);
                 opening = new System.ComponentModel.CancelEventArgs();
-                Raise(menu, "OnOpening", opening);
+                WindowTestSupport.Raise(menu, "OnOpening", opening);
                 Assert.False(opening.Cancel);
                 window.Get<ToolStripMenuItem>("menuItemOne").PerformClick();
                 Assert.Equal(new[] { "News 1", "News 3" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));

@@ -50,7 +50,18 @@ internal sealed class WindowTestSupport : IDisposable
 
     public T Get<T>(string field)
     {
-        return (T)typeof(MainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+        return Field<T>(Form, field);
+    }
+
+    public static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+    }
+
+    /// <summary>Raises a control's event as its own On... method does.</summary>
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
     }
 
     public HotspotServiceStandIn Service { get { return (HotspotServiceStandIn)Host.SingletonInstance; } }
