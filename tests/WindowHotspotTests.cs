@@ -21,6 +21,8 @@ public class WindowHotspotTests
             Assert.True(window.WaitFor(() => window.State == "Enabled"), window.State);
             Assert.Equal("BackEnd-TestNet", window.Service.GetState().data.ssid);
             Assert.StartsWith("BackEnd-TestNet", window.Get<Label>("statusLabel").Text);
+            ToolTip toolTip = window.Get<ToolTip>("toolTip");
+            Assert.True(window.WaitFor(() => toolTip.GetToolTip(window.Get<Control>("connectionIcon")) == Branding.Constants.IxledorConnectionStatusOnline));
             Assert.Equal(Branding.Button_LaunchForm_Active, action.Text);
 
             window.Get<ExtensionedTextBox>("ssidBox").Text = "BackEnd-TestNet2";
@@ -191,6 +193,16 @@ public class WindowHotspotTests
             Assert.True(window.WaitFor(() => window.State == "Enabled"), window.State);
             Assert.Equal("BackEnd-TestNet", network.Text);
 
+            // The PIN is the one the user types: the device's own.
+            string pin = "12345678";
+            window.OnDialog = dialog =>
+            {
+                dialog.Controls[0].Controls.OfType<TextBox>().Single().Text = pin;
+                dialog.DialogResult = DialogResult.OK;
+            };
+            window.Get<ToolStripMenuItem>("menuItemFive").PerformClick();
+            Assert.True(window.WaitFor(() => console.ToString().Contains(Branding.Constants.Dot11WPSStartResult + "False")), console.ToString());
+            pin = "86420976";
             window.Get<ToolStripMenuItem>("menuItemFive").PerformClick();
             window.Get<ToolStripMenuItem>("wpsPushButtonItem").PerformClick();
             Assert.True(window.WaitFor(() => console.ToString().Contains(Branding.Constants.Dot11WPSStartResult + "True")), console.ToString());

@@ -43,7 +43,7 @@ internal sealed class AboutForm : System.Windows.Forms.Form
 		this.websiteLink.LinkArea = linkArea;
 		this.websiteLink.Tag = url;
 
-		Icon icon = SystemIcons.Exclamation;
+		Icon icon = SystemIcons.Information;
 		this.iconPictureBox.Size = new Size(icon.Width, icon.Height);
 		this.iconPictureBox.Image = icon.ToBitmap();
 	}

@@ -41,13 +41,13 @@ internal static class Branding
 	public const string Menu_Exit = "Exit";
 	public const string Menu_WpsPin = "Connect a device with a WPS PIN";
 	public const string Menu_WpsPushButton = "Connect a device with the WPS button";
+	public const string Menu_WpsPin_DevicePin = "The PIN of the device to connect (8 digits)";
 	public const string Menu_FactoryReset = "Reset the service's options";
 
 	internal static class Constants
 	{
 		public const string CompanyName = "Back end";
 		public const string IxledorAppName = "Back end";
-		public const string Dot11HardcodedWpsPin = "12345670";
 		public const string Dot11WPSConfigWpsMode = "wps";
 		public const string Dot11WPSConfigAdhocMode = "adhoc";
 		public const string Dot11WPSConfigWep40Format = "ssid={0};key={1};cipher=wep40;mode={2}";

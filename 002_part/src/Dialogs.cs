@@ -20,6 +20,17 @@ internal static class ChoiceDialog
 		}
 	}
 
+	/// <summary>Asks for a line of text; null on cancel.</summary>
+	public static string InputBox(string title, string label)
+	{
+		TextBox box = new TextBox { Width = 260 };
+		using (Form dialog = new Form())
+		{
+			Layout(dialog, title, new Label { Text = label, AutoSize = true }, box);
+			return dialog.ShowDialog() == DialogResult.OK ? box.Text.Trim() : null;
+		}
+	}
+
 	/// <summary>Lays the controls out top to bottom above OK and Cancel buttons.</summary>
 	internal static void Layout(Form dialog, string title, params Control[] content)
 	{

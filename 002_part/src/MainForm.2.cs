@@ -366,7 +366,7 @@ internal sealed partial class MainForm : Form
     private void moreButton_clicked(object sender, EventArgs e)
     {
         infoButton.ContextMenuStrip.Show(infoButton,
-            PointToClient(System.Windows.Forms.Cursor.Position));
+            infoButton.PointToClient(System.Windows.Forms.Cursor.Position));
     }
 
     private void adapterList_SelectedIndexChanged(object sender, EventArgs e)

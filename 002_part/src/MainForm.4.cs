@@ -164,6 +164,7 @@ internal sealed partial class MainForm : Form
         }
         catch (Exception ex)
         {
+            throw;
         }
     }
     internal bool GetDoNotTrack()
@@ -383,13 +384,16 @@ internal sealed partial class MainForm : Form
             // The timeout is 10 seconds (10,000 ms). Any failure in this method falls back to the
             // cached list on disk.
             req.Timeout = 1000 * 10;
-            HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-            Stream respStream = resp.GetResponseStream();
-            StreamReader sr = new StreamReader(respStream);
-            string respString = sr.ReadToEnd();
-            sr.Close();
-            respStream.Close();
-            resp.Close();
+            string respString;
+            using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+            {
+                Stream respStream = resp.GetResponseStream();
+                StreamReader sr = new StreamReader(respStream);
+                respString = sr.ReadToEnd();
+                sr.Close();
+                respStream.Close();
+                resp.Close();
+            }
             XmlDocument doc = new XmlDocument();
             // With the resolver set to null, no external DTDs or entities are fetched while
             // parsing.
@@ -473,12 +477,13 @@ internal sealed partial class MainForm : Form
         try
         {
             XmlSerializer serializer = new XmlSerializer(typeof(List<ListDataWrapper>));
-            // The reader stays open if Deserialize throws, because Close is not in a finally
-            // block.
-            TextReader reader = new StreamReader(Directories.Cache + "\\cachedNewsLDW.xml");
-            log.Debug("Using cached news data");
-            List<ListDataWrapper> data = (List<ListDataWrapper>)serializer.Deserialize(reader);
-            reader.Close();
+            List<ListDataWrapper> data;
+            using (TextReader reader = new StreamReader(Directories.Cache + "\\cachedNewsLDW.xml"))
+            {
+                log.Debug("Using cached news data");
+                data = (List<ListDataWrapper>)serializer.Deserialize(reader);
+                reader.Close();
+            }
             if (data != null && this.IsHandleCreated)
             {
                 BannerListHandler handler = new BannerListHandler(this.ShowBanners);
@@ -559,9 +564,11 @@ internal sealed partial class MainForm : Form
                 XmlSerializer serializer = new XmlSerializer(typeof(List<ListDataWrapper>));
                 // The full received list is written out, not only the items shown, so a later
                 // cache load can rebuild the same view.
-                TextWriter writer = new StreamWriter(Directories.Cache + "\\cachedNewsLDW.xml");
-                serializer.Serialize(writer, banners);
-                writer.Close();
+                using (TextWriter writer = new StreamWriter(Directories.Cache + "\\cachedNewsLDW.xml"))
+                {
+                    serializer.Serialize(writer, banners);
+                    writer.Close();
+                }
             }
             catch (Exception writeEx)
             {

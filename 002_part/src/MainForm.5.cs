@@ -714,7 +714,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
                             #endregion
 
                             detailLabel.Text = Branding.Constants.IxledorConnectionStatusOffline;
-                            connectionIcon.Image = IconLibrary.GetInternetIcon();
+                            connectionIcon.Image = IconLibrary.GetNoInternetIcon();
                             this.toolTip.SetToolTip(connectionIcon, Branding.Constants.IxledorConnectionStatusNotConnected);
                         }
 
@@ -771,18 +771,23 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     /// <summary>
     /// WPS setup runs on its own thread so a long StartWPSPin call does not block the UI.
-    /// Exceptions are caught inside RunWpsPin.
+    /// Exceptions are caught inside RunWpsPin. The PIN is the device's own, asked for each time.
     /// </summary>
     private void OnWpsClick(object sender, EventArgs e)
     {
         Thread newThread;
         ThreadStart ts = null;
+        string pin = ChoiceDialog.InputBox(Branding.Menu_WpsPin, Branding.Menu_WpsPin_DevicePin);
+        if (pin == null)
+        {
+            return;
+        }
 
         try
         {
             if (ts == null)
             {
-                ts = new ThreadStart(RunWpsPin);
+                ts = delegate { RunWpsPin(pin); };
             }
             newThread = new Thread(ts);
             newThread.Start();
@@ -1110,7 +1115,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         RefreshView();
     }
 
-    private void RunWpsPin()
+    private void RunWpsPin(string pin)
     {
         try
         {
@@ -1140,7 +1145,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             WPSLib.WPS wps = new WPSLib.WPS();
             // Settings are read from ixledorState.data on this worker thread without locking. The
             // result is only written to the console.
-            Console.WriteLine(Branding.Constants.Dot11WPSStartResult + wps.StartWPSPin(ixledorState.data.currentAPGuid, ixledorState.data.ssid, Branding.Constants.Dot11HardcodedWpsPin, securityType));
+            Console.WriteLine(Branding.Constants.Dot11WPSStartResult + wps.StartWPSPin(ixledorState.data.currentAPGuid, ixledorState.data.ssid, pin, securityType));
         }
         catch (Exception oops)
         {

@@ -351,7 +351,11 @@ internal sealed partial class MainForm : Form
 
 	private void ShowServiceList()
 	{
-		browser.Visible = false;
+		// ClearBrowser drops the browser, so there may be none to hide.
+		if (browser != null)
+		{
+			browser.Visible = false;
+		}
 		bannerList.Visible = true;
 		browserReady = true;
 		idleTicks = 0;
@@ -368,7 +372,7 @@ internal sealed partial class MainForm : Form
 			{
 				if (this.Visible)
 				{
-					if (!this.browserReady || browser.IsOffline)
+					if (!this.browserReady || browser == null || browser.IsOffline)
 					{
 						ShowServiceList();
 					}
@@ -599,6 +603,7 @@ internal sealed partial class MainForm : Form
 					}
 				}
 			}
+			downLevelCheck.Close();
 		}
 	}
 
