@@ -11,11 +11,6 @@ internal static class StringTable
 	{
 		return "#" + id;
 	}
-
-	public static string bar(int id)
-	{
-		return Get(id);
-	}
 }
 
 /// <summary>A named item of a list or combo box; shows its name. data holds a string, a wrapper or a service object.</summary>

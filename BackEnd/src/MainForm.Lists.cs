@@ -152,7 +152,7 @@ internal sealed partial class MainForm : Form
                     ListDataWrapper ld = (ListDataWrapper)obj;
                     if (ld.data == null)
                     {
-                        if ((ixledorState.data.internetGuid == StringTable.bar(-121972985) && ld.name == Branding.ControlPanel_LaunchForm_NoInterfaces_Combo) ||
+                        if ((ixledorState.data.internetGuid == StringTable.Get(-121972985) && ld.name == Branding.ControlPanel_LaunchForm_NoInterfaces_Combo) ||
                             (ixledorState.data.internetGuid == IxledorNOWServiceClient.IxledorNOWInterfaceData.defaultGuid && IsInternetAdapterName(ld.name)))
                         {
                             if (interfaceCombo.SelectedIndex != i)
@@ -199,7 +199,7 @@ internal sealed partial class MainForm : Form
                 if (query2.settings.Length > 0)
                 {
                     settingsVisible = true;
-                    resetButton.Text = StringTable.bar(-121986690) + query.name + Branding.ControlPanel_LaunchForm_InterfaceButton_SettingsAppend;
+                    resetButton.Text = StringTable.Get(-121986690) + query.name + Branding.ControlPanel_LaunchForm_InterfaceButton_SettingsAppend;
                 }
             }
         }
@@ -874,11 +874,11 @@ internal sealed partial class MainForm : Form
                     break;
                 case ConnectionState.Update:
                     #region Update
-                    actionButton.Text = StringTable.bar(-121983602);
+                    actionButton.Text = StringTable.Get(-121983602);
                     statusLabel.Text = Branding.Header_LaunchForm_Active + ixledorState.data.ssid;
                     detailLabel.Text = GetApModeText(ixledorState.data.currentAPMode.mode) + Branding.Header_LaunchForm_Active_Network + GetApEncryptText(ixledorState.data.currentAPMode.enc);
                     ApplyButtonTheme(actionButton, false);
-                    toolTip.SetToolTip(actionButton, StringTable.bar(-121983589));
+                    toolTip.SetToolTip(actionButton, StringTable.Get(-121983589));
                     #endregion
                     break;
                 case ConnectionState.Restarting:

@@ -123,8 +123,8 @@ internal sealed partial class MainForm : Form
 		else if (iface != null && IsInternetAdapterName(iface.name))
 			settings.internetGuid = IxledorNOWInterfaceData.defaultGuid;
 		else
-			settings.internetGuid = StringTable.bar(-121972985);
-		settings.internet = settings.internetGuid != StringTable.bar(-121972985);
+			settings.internetGuid = StringTable.Get(-121972985);
+		settings.internet = settings.internetGuid != StringTable.Get(-121972985);
 		return settings;
 	}
 
@@ -349,7 +349,7 @@ internal sealed partial class MainForm : Form
 			Errors err = new Errors();
 			err.errorText = "Unable to reach the hotspot service.";
 			err.errorCode = 3473969153u;
-			Exceptions.ShowErrorForException(err, StringTable.bar(-121966878), log, ex);
+			Exceptions.ShowErrorForException(err, StringTable.Get(-121966878), log, ex);
 		}
 	}
 

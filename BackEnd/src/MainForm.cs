@@ -159,7 +159,7 @@ internal sealed partial class MainForm : Form
 		// becomes "Brand-".
 		if (!appConfiguration.IsTypeAllowed(4))
 		{
-			extension = StringTable.bar(-121975080);
+			extension = StringTable.Get(-121975080);
 			if (!string.IsNullOrEmpty(AppInfo.GetTheme().SsidExtension) && AppInfo.GetTheme().SsidExtension.Length >= 5)
 			{
 				extension = AppInfo.GetTheme().SsidExtension;
@@ -185,7 +185,7 @@ internal sealed partial class MainForm : Form
 		Ixledor.ui.Exceptions.mainForm = this;
 
 		ListDataWrapper item = new ListDataWrapper();
-		item.name = StringTable.bar(-121975066);
+		item.name = StringTable.Get(-121975066);
 		item.data = null;
 		interfaceCombo.Items.Add(item);
 		item = new ListDataWrapper();
@@ -202,21 +202,21 @@ internal sealed partial class MainForm : Form
 		SetWorking(false);
 		controller = appController;
 
-		toolTip.SetToolTip(ssidBox, StringTable.bar(-121975156));
-		toolTip.SetToolTip(ssidLabel, StringTable.bar(-121975156));
-		toolTip.SetToolTip(passwordLabel, StringTable.bar(-121974966));
-		toolTip.SetToolTip(passwordBox, StringTable.bar(-121974966));
-		toolTip.SetToolTip(actionButton, StringTable.bar(-121975013));
-		toolTip.SetToolTip(comboLabel, StringTable.bar(-121974984));
-		toolTip.SetToolTip(interfaceCombo, StringTable.bar(-121974984));
-		toolTip.SetToolTip(bandLabel, StringTable.bar(-121974811));
-		toolTip.SetToolTip(adapterCombo, StringTable.bar(-121974811));
-		toolTip.SetToolTip(apModeLabel, StringTable.bar(-121974871));
-		toolTip.SetToolTip(modeCombo, StringTable.bar(-121974871));
-		toolTip.SetToolTip(powerButton, StringTable.bar(-121976722));
-		toolTip.SetToolTip(minimizeButton, StringTable.bar(-121976711));
-		toolTip.SetToolTip(autoStartCheckBox, StringTable.bar(-121976788));
-		toolTip.SetToolTip(internetCheckBox, StringTable.bar(-121976624));
+		toolTip.SetToolTip(ssidBox, StringTable.Get(-121975156));
+		toolTip.SetToolTip(ssidLabel, StringTable.Get(-121975156));
+		toolTip.SetToolTip(passwordLabel, StringTable.Get(-121974966));
+		toolTip.SetToolTip(passwordBox, StringTable.Get(-121974966));
+		toolTip.SetToolTip(actionButton, StringTable.Get(-121975013));
+		toolTip.SetToolTip(comboLabel, StringTable.Get(-121974984));
+		toolTip.SetToolTip(interfaceCombo, StringTable.Get(-121974984));
+		toolTip.SetToolTip(bandLabel, StringTable.Get(-121974811));
+		toolTip.SetToolTip(adapterCombo, StringTable.Get(-121974811));
+		toolTip.SetToolTip(apModeLabel, StringTable.Get(-121974871));
+		toolTip.SetToolTip(modeCombo, StringTable.Get(-121974871));
+		toolTip.SetToolTip(powerButton, StringTable.Get(-121976722));
+		toolTip.SetToolTip(minimizeButton, StringTable.Get(-121976711));
+		toolTip.SetToolTip(autoStartCheckBox, StringTable.Get(-121976788));
+		toolTip.SetToolTip(internetCheckBox, StringTable.Get(-121976624));
 
 		// Licence type 8 gates the internet sharing and auto-start options; without it the upgrade
 		// and help buttons are shown instead.
@@ -260,20 +260,20 @@ internal sealed partial class MainForm : Form
 		catch (Exception ex)
 		{
 			Errors er = new Errors();
-			er.errorText = StringTable.bar(-121976647);
+			er.errorText = StringTable.Get(-121976647);
 			er.errorCode = 3473969153u;
-			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.bar(-121966878), log, ex);
+			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.Get(-121966878), log, ex);
 			ShowWindow();
 		}
 
 		try
 		{
 			RunStartupChecks();
-			log.Debug(StringTable.bar(-121976495));
+			log.Debug(StringTable.Get(-121976495));
 		}
 		catch (Exception ex)
 		{
-			log.Error(StringTable.bar(-121976458), ex);
+			log.Error(StringTable.Get(-121976458), ex);
 		}
 
 		try
@@ -282,10 +282,10 @@ internal sealed partial class MainForm : Form
 		}
 		catch (Exception ex)
 		{
-			log.Error(StringTable.bar(-121976558), ex);
+			log.Error(StringTable.Get(-121976558), ex);
 		}
 
-		log.Debug(StringTable.bar(-121976528));
+		log.Debug(StringTable.Get(-121976528));
 		Plugins.GetInstance();
 	}
 
@@ -447,7 +447,7 @@ internal sealed partial class MainForm : Form
 			err = new Errors();
 			err.errorText = "Unable to open a new window.";
 			err.errorCode = 3473965057u;
-			Ixledor.ui.Exceptions.ShowErrorForException(err, StringTable.bar(-121966878), log, ex);
+			Ixledor.ui.Exceptions.ShowErrorForException(err, StringTable.Get(-121966878), log, ex);
 		}
 	}
 
@@ -535,7 +535,7 @@ internal sealed partial class MainForm : Form
 
 	private void OnUpstreamReady()
 	{
-		log.Debug(StringTable.bar(-121976358));
+		log.Debug(StringTable.Get(-121976358));
 		upstreamCheckPending = true;
 		CheckUpstream();
 	}
@@ -564,7 +564,7 @@ internal sealed partial class MainForm : Form
 			// service, and the user is warned to resolve it.
 			if (checkUpgrade.Contains("Ixledor v8"))
 			{
-				MessageBox.Show(StringTable.bar(-121976401) + AppInfo.GetTheme().NameShort + StringTable.bar(-121976396), "Upgrade Issue",
+				MessageBox.Show(StringTable.Get(-121976401) + AppInfo.GetTheme().NameShort + StringTable.Get(-121976396), "Upgrade Issue",
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Exclamation);
 			}
@@ -705,7 +705,7 @@ internal sealed partial class MainForm : Form
 			Errors er = new Errors();
 			er.errorText = "Unable to open a handle to the system service.";
 			er.errorCode = 3473969153u;
-			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.bar(-121966878), log, ex);
+			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.Get(-121966878), log, ex);
 		}
 		return true;
 	}
@@ -749,8 +749,8 @@ internal sealed partial class MainForm : Form
 				{
 					// Failure to report the browser label is ignored, as it does not affect the
 					// hotspot.
-					serviceClient.SetReporterBrowser(AppInfo.GetTheme().NameShort + StringTable.bar(-121969456) + appConfiguration.GetTypeLabel());
-					Console.WriteLine(StringTable.bar(-121973435) + AppInfo.GetTheme().NameShort + StringTable.bar(-121969456) + appConfiguration.GetTypeLabel());
+					serviceClient.SetReporterBrowser(AppInfo.GetTheme().NameShort + StringTable.Get(-121969456) + appConfiguration.GetTypeLabel());
+					Console.WriteLine(StringTable.Get(-121973435) + AppInfo.GetTheme().NameShort + StringTable.Get(-121969456) + appConfiguration.GetTypeLabel());
 				}
 				catch (Exception)
 				{
@@ -762,7 +762,7 @@ internal sealed partial class MainForm : Form
 			Errors er = new Errors();
 			er.errorText = "Unable to open a handle to the system service.";
 			er.errorCode = 3473969153u;
-			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.bar(-121966878), log, ex);
+			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.Get(-121966878), log, ex);
 			ShowWindow();
 		}
 
@@ -778,7 +778,7 @@ internal sealed partial class MainForm : Form
 			Errors er = new Errors();
 			er.errorText = "Unable to open the status thread.";
 			er.errorCode = 3473969153u;
-			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.bar(-121966878), log, exp);
+			Ixledor.ui.Exceptions.ShowErrorForException(er, StringTable.Get(-121966878), log, exp);
 			ShowWindow();
 		}
 	}
@@ -988,7 +988,7 @@ internal sealed partial class MainForm : Form
 			}
 			catch (Exception ex)
 			{
-				log.Error(StringTable.bar(-121973169), ex);
+				log.Error(StringTable.Get(-121973169), ex);
 			}
 		}
 		// Runs only after the loop exits, so StopService happens on this worker thread once
