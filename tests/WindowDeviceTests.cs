@@ -107,7 +107,7 @@ public class WindowDeviceTests
             window.WaitUntilLoaded();
             window.Get<PageNavigator>("tabControl").SelectedIndex = 1;
             Assert.False(window.Get<CheckBox>("internetCheckBox").Enabled);
-            Assert.False(window.Get<CheckBox>("autoStartCheckBox").Enabled);
+            Assert.False(window.Get<CheckBox>("localAccessCheckBox").Enabled);
             Assert.True(window.Get<CheckBox>("internetCheckBox").Checked);
             PictureButton upgrade = window.Get<PictureButton>("upgradeButton");
             Assert.True(upgrade.Visible);

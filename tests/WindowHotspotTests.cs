@@ -144,15 +144,15 @@ public class WindowHotspotTests
         using (WindowTestSupport window = new WindowTestSupport(true))
         {
             window.WaitUntilLoaded();
-            Assert.True(window.Get<FlowLayoutPanel>("actionFlow").Visible);
-            window.Click("resetButton");
+            Assert.True(window.Get<FlowLayoutPanel>("interfaceSettingsFlow").Visible);
+            window.Click("interfaceSettingsButton");
             Form settings = Application.OpenForms.Cast<Form>().Single(f => f is ClientSettingsForm);
             ListView list = settings.Controls.OfType<ListView>().Single();
             Assert.Equal("DNS", list.Items[0].Text);
             Assert.Equal("automatic", list.Items[0].SubItems[1].Text);
             settings.Close();
             window.Choose("interfaceCombo", "Slow Uplink");
-            Assert.False(window.Get<FlowLayoutPanel>("actionFlow").Visible);
+            Assert.False(window.Get<FlowLayoutPanel>("interfaceSettingsFlow").Visible);
         }
     }
 
@@ -187,7 +187,7 @@ public class WindowHotspotTests
         using (WindowTestSupport window = new WindowTestSupport(true))
         {
             window.WaitUntilLoaded();
-            ToolStripMenuItem network = window.Get<ToolStripMenuItem>("menuItemFour");
+            ToolStripMenuItem network = window.Get<ToolStripMenuItem>("networkMenuItem");
             Assert.False(network.Visible);
             window.Click("actionButton");
             Assert.True(window.WaitFor(() => window.State == "Enabled"), window.State);
@@ -200,17 +200,17 @@ public class WindowHotspotTests
                 dialog.Controls[0].Controls.OfType<TextBox>().Single().Text = pin;
                 dialog.DialogResult = DialogResult.OK;
             };
-            window.Get<ToolStripMenuItem>("menuItemFive").PerformClick();
+            window.Get<ToolStripMenuItem>("wpsPinMenuItem").PerformClick();
             Assert.True(window.WaitFor(() => console.ToString().Contains(Branding.Constants.Dot11WPSStartResult + "False")), console.ToString());
             pin = "86420976";
-            window.Get<ToolStripMenuItem>("menuItemFive").PerformClick();
-            window.Get<ToolStripMenuItem>("wpsPushButtonItem").PerformClick();
+            window.Get<ToolStripMenuItem>("wpsPinMenuItem").PerformClick();
+            window.Get<ToolStripMenuItem>("wpsPushButtonMenuItem").PerformClick();
             Assert.True(window.WaitFor(() => console.ToString().Contains(Branding.Constants.Dot11WPSStartResult + "True")), console.ToString());
             Assert.True(window.WaitFor(() => console.ToString().Contains("WPS Ext. Registrar Started: True")));
 
             window.Form.SetDoNotTrack(true);
             window.Service.SetClientAccessLocal(window.Service.GetClients()[0], true);
-            window.Get<ToolStripMenuItem>("menuItemSix").PerformClick();
+            window.Get<ToolStripMenuItem>("factoryResetMenuItem").PerformClick();
             Assert.True(window.WaitFor(() => !window.Service.GetDoNotTrack()));
             Assert.True(window.WaitFor(() => !window.Service.GetClients()[0].accessRights.Local));
         }

@@ -130,7 +130,7 @@ public class WindowMenuTests
                 Assert.True(list.Visible);
                 Assert.True(File.GetLastWriteTimeUtc(cache) > written);
 
-                ContextMenuStrip menu = window.Get<ContextMenuStrip>("trayMenu");
+                ContextMenuStrip menu = window.Get<ContextMenuStrip>("newsMenu");
                 System.ComponentModel.CancelEventArgs opening = new System.ComponentModel.CancelEventArgs();
                 WindowTestSupport.Raise(menu, "OnOpening", opening);
                 Assert.True(opening.Cancel);
@@ -142,7 +142,7 @@ public class WindowMenuTests
                 opening = new System.ComponentModel.CancelEventArgs();
                 WindowTestSupport.Raise(menu, "OnOpening", opening);
                 Assert.False(opening.Cancel);
-                window.Get<ToolStripMenuItem>("menuItemOne").PerformClick();
+                window.Get<ToolStripMenuItem>("removeNewsItemMenuItem").PerformClick();
                 Assert.Equal(new[] { "News 1", "News 3" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
             }
         }
@@ -161,7 +161,7 @@ public class WindowMenuTests
             using (WindowTestSupport window = new WindowTestSupport(true))
             {
                 window.WaitUntilLoaded();
-                ToolStripMenuItem drives = window.Get<ToolStripMenuItem>("menuItemTwo");
+                ToolStripMenuItem drives = window.Get<ToolStripMenuItem>("exportMenuItem");
                 MainForm.LoadRemovableDrives(drives);
                 Assert.Equal(new[] { Branding.Constants.IxledorNOWNoDrives }, drives.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 

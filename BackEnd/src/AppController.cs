@@ -10,7 +10,7 @@ internal sealed class AppController
 	public static MainForm MainWindow;
 
 	/// <summary>Window state kept between showings.</summary>
-	public static class BMIGlobalData
+	public static class WindowSize
 	{
 		public static int height;
 	}
@@ -33,11 +33,11 @@ internal sealed class AppController
 		trayIcon = new NotifyIcon();
 		trayIcon.Icon = SystemIcons.Application;
 		trayIcon.ContextMenuStrip = MainWindow.TrayContextMenu;
-		trayIcon.MouseClick += delegate (object sender, MouseEventArgs e) { if (e.Button == MouseButtons.Left) MainWindow.ShowPositioned(); };
+		trayIcon.MouseClick += delegate (object sender, MouseEventArgs e) { if (e.Button == MouseButtons.Left) MainWindow.ShowWindow(); };
 		UpdateTray();
 		trayIcon.Visible = true;
 		if (!minimized)
-			MainWindow.ShowPositioned();
+			MainWindow.ShowWindow();
 	}
 
 	/// <summary>The menu of the window's logo: show the window, About, Licence, clone a network, exit.</summary>
@@ -46,7 +46,7 @@ internal sealed class AppController
 		if (contextMenu == null)
 		{
 			contextMenu = new ContextMenuStrip();
-			contextMenu.Items.Add(Branding.Menu_ShowWindow, null, delegate { MainWindow.ShowPositioned(); });
+			contextMenu.Items.Add(Branding.Menu_ShowWindow, null, delegate { MainWindow.ShowWindow(); });
 			contextMenu.Items.Add(Branding.Menu_About, null, delegate { new AboutForm().Show(); });
 			contextMenu.Items.Add(Branding.Menu_License, null, delegate { GetLicenseForm().Show(); });
 			contextMenu.Items.Add(Branding.Menu_Clone, null, delegate { MainWindow.SetValues(); });
@@ -79,7 +79,7 @@ internal sealed class AppController
 	public void RefreshClients() { UpdateTray(); }
 
 	/// <summary>Only the tray is refreshed; the hotspot keeps running.</summary>
-	public void StopService() { UpdateTray(); }
+	public void RefreshTray() { UpdateTray(); }
 
 	/// <summary>The tray tooltip: the program, the hotspot's status, the internet and the devices.</summary>
 	private void UpdateTray()

@@ -192,7 +192,7 @@ internal sealed class LicenseForm : System.Windows.Forms.Form
 		{
 			MainForm mainForm = AppController.MainWindow;
 			// BeginInvoke queues the reshow on the main window's thread.
-			mainForm.BeginInvoke(new DeferredAction(() => AppController.MainWindow.ShowPositioned()));
+			mainForm.BeginInvoke(new DeferredAction(() => AppController.MainWindow.ShowWindow()));
 		}
 		// Edits are discarded and the stored licence is shown again.
 		this.ApplicationRegistrationKey.Text = this.ApplicationLicenseStatus.GetLicenseKey();

@@ -20,7 +20,6 @@ using Ixledor.ui;
 using Ixledor.UiElements;
 
 using log4net;
-using LaunchForm = MainForm;
 
 internal sealed partial class MainForm : Form
 {
@@ -119,13 +118,13 @@ internal sealed partial class MainForm : Form
     }
     private void ShowAdapterControls()
     {
-        this.bandLabel.Visible = true;
+        this.adapterLabel.Visible = true;
         this.adapterCombo.Visible = true;
     }
     private void ShowInterfaceControls()
     {
         Console.WriteLine("Service disable or enable");
-        this.comboLabel.Visible = true;
+        this.interfaceLabel.Visible = true;
         this.interfaceCombo.Visible = true;
     }
     internal void ShowSettingsControls()
@@ -233,20 +232,17 @@ internal sealed partial class MainForm : Form
     }
     private void OnLaunchClicked(object sender, EventArgs e)
     {
-        LaunchForm launchForm = LaunchForm.GetInstance();
-        launchForm.Show();
+        MainForm.GetInstance().Show();
     }
     private void OnLaunchMenuClicked(object sender, EventArgs e)
     {
-        LaunchForm launchForm = LaunchForm.GetInstance();
-        launchForm.Show();
+        MainForm.GetInstance().Show();
     }
     private void OnLocalAccessChanged(object sender, EventArgs e)
     {
-        // This handler compares against the local-access flag in the defaults, yet reads
-        // autoStartCheckBox. Its value drives the guest Local right below, so the names here
-        // cannot be taken at face value.
-        if (GetDefaultClientAccessRights().Local != this.autoStartCheckBox.Checked)
+        // This handler compares the local-access flag in the defaults with the check box; a
+        // difference drives the guest Local right below.
+        if (GetDefaultClientAccessRights().Local != this.localAccessCheckBox.Checked)
         {
             ClientAccessRights rights = this.GetDefaultClientAccessRights();
             // The message is built from the rights before they flip. When Local is currently true
@@ -349,9 +345,9 @@ internal sealed partial class MainForm : Form
     }
     private void SyncLocalCheckBox()
     {
-        if (GetDefaultClientAccessRights().Local != this.autoStartCheckBox.Checked)
+        if (GetDefaultClientAccessRights().Local != this.localAccessCheckBox.Checked)
         {
-            this.autoStartCheckBox.Checked = GetDefaultClientAccessRights().Local;
+            this.localAccessCheckBox.Checked = GetDefaultClientAccessRights().Local;
         }
     }
     private void FetchBanners()
@@ -400,10 +396,10 @@ internal sealed partial class MainForm : Form
             doc.XmlResolver = null;
             doc.LoadXml(respString);
             XmlNodeList news = doc.GetElementsByTagName("news");
-            // Elements named after defaultStatus are stored with names prefixed by defaultStatus,
+            // Elements named after advisoryTag are stored with names prefixed by advisoryTag,
             // and ShowBanners filters them out of the visible list. They are still written to the
             // cache.
-            XmlNodeList advisories = doc.GetElementsByTagName(defaultStatus);
+            XmlNodeList advisories = doc.GetElementsByTagName(advisoryTag);
             List<ListDataWrapper> data = new List<ListDataWrapper>();
             foreach (XmlNode node in news)
             {
@@ -435,7 +431,7 @@ internal sealed partial class MainForm : Form
                     {
                         if (child.Name.Equals("version_affected"))
                         {
-                            ldw.name = defaultStatus + child.InnerText;
+                            ldw.name = advisoryTag + child.InnerText;
                         }
                         else if (child.Name.Equals("url"))
                         {
@@ -547,7 +543,7 @@ internal sealed partial class MainForm : Form
                 // no title element throws. That aborts the whole display, including the cache
                 // write.
                 string title = (string)banner.name;
-                if (!title.StartsWith(defaultStatus) && count < maxCount)
+                if (!title.StartsWith(advisoryTag) && count < maxCount)
                 {
                     ListViewItem item = new ListViewItem(new string[] {
                         title
@@ -574,7 +570,7 @@ internal sealed partial class MainForm : Form
             {
                 log.Error("Could not write out cached news.", writeEx);
             }
-            this.ResizeServiceList();
+            this.ResizeNewsList();
         }
         catch (Exception ex)
         {
@@ -645,7 +641,7 @@ internal sealed partial class MainForm : Form
             }
             // Check 2 looks only at the entry's name, so it runs even when the entry carries no
             // interface data.
-            if (this.IsInternetAdapterName(selected.name) && !appConfiguration.IsTypeAllowed(2))
+            if (this.IsDefaultInterfaceName(selected.name) && !licenseManager.IsTypeAllowed(2))
             {
                 label = "Device Locked";
                 throw new Exception("To change this device, enter the admin password in Options or whitelist your computer's MAC address.");
@@ -658,7 +654,7 @@ internal sealed partial class MainForm : Form
                 }
                 IxledorNOWInterfaceData iface = (IxledorNOWInterfaceData)selected.data;
                 // Interfaces of type 9 need permission 3 before they can be selected.
-                if (iface.Type == 9u && !appConfiguration.IsTypeAllowed(3))
+                if (iface.Type == 9u && !licenseManager.IsTypeAllowed(3))
                 {
                     label = "Device Locked";
                     throw new Exception("To select this device, enter the admin password in Options or whitelist your computer's MAC address.");

@@ -21,19 +21,19 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.rootLayout = new System.Windows.Forms.TableLayoutPanel();
         this.bannerList = new System.Windows.Forms.ListView();
         this.primaryColumn = new System.Windows.Forms.ColumnHeader();
-        this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.menuItemOne = new System.Windows.Forms.ToolStripMenuItem();
+        this.newsMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.removeNewsItemMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.imageList = new System.Windows.Forms.ImageList(this.components);
         this.contentLayout = new System.Windows.Forms.TableLayoutPanel();
         this.minimizeButton = new Ixledor.UiElements.PictureButton();
         this.statusLabel = new System.Windows.Forms.Label();
         this.detailLabel = new System.Windows.Forms.Label();
         this.infoButton = new Ixledor.UiElements.PictureButton();
-        this.powerButton = new Ixledor.UiElements.PictureButton();
+        this.refreshButton = new Ixledor.UiElements.PictureButton();
         this.leftIcon = new System.Windows.Forms.PictureBox();
         this.connectionIcon = new System.Windows.Forms.PictureBox();
         this.tabControl = new PageNavigator();
-        this.disabledPage = new GrayIris.Utilities.UI.Controls.YaTabPage();
+        this.networkTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
         this.statusLayout = new System.Windows.Forms.TableLayoutPanel();
         this.actionButton = new System.Windows.Forms.Button();
         this.detailsLayout = new System.Windows.Forms.TableLayoutPanel();
@@ -46,12 +46,12 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.modeCombo = new Ixledor.UiElements.FlatComboBox();
         this.adapterCombo = new Ixledor.UiElements.FlatComboBox();
         this.profileFlow = new System.Windows.Forms.FlowLayoutPanel();
-        this.bandLabel = new System.Windows.Forms.Label();
+        this.adapterLabel = new System.Windows.Forms.Label();
         this.profileErrorBox = new Ixledor.UiElements.ErrorBox();
         this.bandErrorBox = new Ixledor.UiElements.ErrorBox();
         this.footerLabel = new System.Windows.Forms.Label();
         this.bandFlow = new System.Windows.Forms.FlowLayoutPanel();
-        this.apModeLabel = new System.Windows.Forms.Label();
+        this.modeLabel = new System.Windows.Forms.Label();
         this.channelErrorBox = new Ixledor.UiElements.ErrorBox();
         this.warningPanel = new System.Windows.Forms.FlowLayoutPanel();
         this.ssidLabel = new System.Windows.Forms.Label();
@@ -64,49 +64,49 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.dataLabel = new System.Windows.Forms.Label();
         this.clientLayout = new System.Windows.Forms.TableLayoutPanel();
         this.clientFlow = new System.Windows.Forms.FlowLayoutPanel();
-        this.comboLabel = new System.Windows.Forms.Label();
+        this.interfaceLabel = new System.Windows.Forms.Label();
         this.clientErrorBox = new Ixledor.UiElements.ErrorBox();
         this.interfaceAddressErrorBox = new Ixledor.UiElements.ErrorBox();
         this.headerLabel = new System.Windows.Forms.Label();
         this.securityFlow = new System.Windows.Forms.FlowLayoutPanel();
-        this.actionFlow = new System.Windows.Forms.FlowLayoutPanel();
-        this.resetButton = new System.Windows.Forms.Button();
+        this.interfaceSettingsFlow = new System.Windows.Forms.FlowLayoutPanel();
+        this.interfaceSettingsButton = new System.Windows.Forms.Button();
         this.logoBox = new System.Windows.Forms.PictureBox();
-        this.clientsTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
+        this.sharingTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
         this.footerLayout = new System.Windows.Forms.TableLayoutPanel();
         this.overlayPanel = new System.Windows.Forms.Panel();
         this.listLayout = new System.Windows.Forms.TableLayoutPanel();
         this.clientPanel = new Ixledor.UiElements.ListPanel();
         this.emptyLabel = new System.Windows.Forms.Label();
         this.checkLayout = new System.Windows.Forms.TableLayoutPanel();
-        this.autoStartCheckBox = new System.Windows.Forms.CheckBox();
+        this.localAccessCheckBox = new System.Windows.Forms.CheckBox();
         this.internetCheckBox = new System.Windows.Forms.CheckBox();
         this.upgradeButton = new Ixledor.UiElements.PictureButton();
         this.helpButton = new Ixledor.UiElements.PictureButton();
-        this.internetTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
+        this.logTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
         this.clientManager = new ClientManager();
-        this.helpTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
+        this.optionsTab = new GrayIris.Utilities.UI.Controls.YaTabPage();
         this.accessPanel = new Ixledor.UiElements.ListPanel();
         this.clientView = new ClientView();
         this.TrayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-        this.menuItemTwo = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItemThree = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItemFour = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItemFive = new System.Windows.Forms.ToolStripMenuItem();
-        this.menuItemSix = new System.Windows.Forms.ToolStripMenuItem();
-        this.wpsPushButtonItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.drivePlaceholderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.networkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.wpsPinMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.factoryResetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.wpsPushButtonMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolTip = new System.Windows.Forms.ToolTip(this.components);
         this.statusView = new StatusView();
         this.rootLayout.SuspendLayout();
-        this.trayMenu.SuspendLayout();
+        this.newsMenu.SuspendLayout();
         this.contentLayout.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.minimizeButton)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.infoButton)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.powerButton)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.refreshButton)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.leftIcon)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.connectionIcon)).BeginInit();
         this.tabControl.SuspendLayout();
-        this.disabledPage.SuspendLayout();
+        this.networkTab.SuspendLayout();
         this.statusLayout.SuspendLayout();
         this.detailsLayout.SuspendLayout();
         this.footerView.Panel1.SuspendLayout();
@@ -126,17 +126,17 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.clientFlow.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.clientErrorBox)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.interfaceAddressErrorBox)).BeginInit();
-        this.actionFlow.SuspendLayout();
+        this.interfaceSettingsFlow.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.logoBox)).BeginInit();
-        this.clientsTab.SuspendLayout();
+        this.sharingTab.SuspendLayout();
         this.footerLayout.SuspendLayout();
         this.overlayPanel.SuspendLayout();
         this.listLayout.SuspendLayout();
         this.checkLayout.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.upgradeButton)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.helpButton)).BeginInit();
-        this.internetTab.SuspendLayout();
-        this.helpTab.SuspendLayout();
+        this.logTab.SuspendLayout();
+        this.optionsTab.SuspendLayout();
         this.TrayContextMenu.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -168,7 +168,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.bannerList.BorderStyle = System.Windows.Forms.BorderStyle.None;
         this.bannerList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
         this.primaryColumn});
-        this.bannerList.ContextMenuStrip = this.trayMenu;
+        this.bannerList.ContextMenuStrip = this.newsMenu;
         this.bannerList.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.bannerList.FullRowSelect = true;
         listViewGroup3.Header = "Security Modes";
@@ -195,27 +195,27 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.toolTip.SetToolTip(this.bannerList, "Right click allows you to remove any blacklisted items.");
         this.bannerList.UseCompatibleStateImageBehavior = false;
         this.bannerList.View = System.Windows.Forms.View.Details;
-        this.bannerList.ItemActivate += new System.EventHandler(this.OnLinkDoubleClicked);
+        this.bannerList.ItemActivate += new System.EventHandler(this.OnNewsItemActivate);
         // 
         // primaryColumn
         // 
         this.primaryColumn.Text = "Action List";
         this.primaryColumn.Width = 250;
         // 
-        // trayMenu
+        // newsMenu
         // 
-        this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.menuItemOne});
-        this.trayMenu.Name = "previousCommandsStrip";
-        this.trayMenu.Size = new System.Drawing.Size(159, 26);
-        this.trayMenu.Opening += new System.ComponentModel.CancelEventHandler(this.CancelIfNoSelection);
+        this.newsMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.removeNewsItemMenuItem});
+        this.newsMenu.Name = "previousCommandsStrip";
+        this.newsMenu.Size = new System.Drawing.Size(159, 26);
+        this.newsMenu.Opening += new System.ComponentModel.CancelEventHandler(this.CancelIfNoSelection);
         // 
-        // menuItemOne
+        // removeNewsItemMenuItem
         // 
-        this.menuItemOne.Name = "actionListMenu_removeItem";
-        this.menuItemOne.Size = new System.Drawing.Size(158, 22);
-        this.menuItemOne.Text = "Remove this action";
-        this.menuItemOne.Click += new System.EventHandler(this.OnLinkOpenRequested);
+        this.removeNewsItemMenuItem.Name = "actionListMenu_removeItem";
+        this.removeNewsItemMenuItem.Size = new System.Drawing.Size(158, 22);
+        this.removeNewsItemMenuItem.Text = "Remove this action";
+        this.removeNewsItemMenuItem.Click += new System.EventHandler(this.OnRemoveNewsItemClick);
         // 
         // imageList
         // 
@@ -235,7 +235,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.contentLayout.Controls.Add(this.statusLabel, 2, 0);
         this.contentLayout.Controls.Add(this.detailLabel, 2, 1);
         this.contentLayout.Controls.Add(this.infoButton, 0, 0);
-        this.contentLayout.Controls.Add(this.powerButton, 3, 1);
+        this.contentLayout.Controls.Add(this.refreshButton, 3, 1);
         this.contentLayout.Controls.Add(this.leftIcon, 1, 0);
         this.contentLayout.Controls.Add(this.connectionIcon, 1, 1);
         this.contentLayout.Dock = System.Windows.Forms.DockStyle.Top;
@@ -265,7 +265,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.minimizeButton.TabIndex = 8;
         this.minimizeButton.TabStop = false;
         this.minimizeButton.UseNativeDraw = false;
-        this.minimizeButton.Click += new System.EventHandler(this.closeButton_Click);
+        this.minimizeButton.Click += new System.EventHandler(this.minimizeButton_Click);
         // 
         // statusLabel
         // 
@@ -311,25 +311,25 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.infoButton.TabStop = false;
         this.toolTip.SetToolTip(this.infoButton, "Start Wi-Fi Sharing");
         this.infoButton.UseNativeDraw = false;
-        this.infoButton.Click += new System.EventHandler(this.moreButton_clicked);
+        this.infoButton.Click += new System.EventHandler(this.infoButton_Click);
         // 
-        // powerButton
+        // refreshButton
         // 
-        this.powerButton.ActiveImage = null;
-        this.powerButton.Anchor = System.Windows.Forms.AnchorStyles.None;
-        this.powerButton.DisabledImage = null;
-        this.powerButton.HoverImage = null;
-        this.powerButton.Location = new System.Drawing.Point(265, 28);
-        this.powerButton.Margin = new System.Windows.Forms.Padding(0, 0, 8, 0);
-        this.powerButton.Name = "rdp_btnStop";
-        this.powerButton.PressedImage = null;
-        this.powerButton.RestImage = null;
-        this.powerButton.Size = new System.Drawing.Size(16, 16);
-        this.powerButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-        this.powerButton.TabIndex = 7;
-        this.powerButton.TabStop = false;
-        this.powerButton.UseNativeDraw = false;
-        this.powerButton.Click += new System.EventHandler(this.OnRefreshRequested);
+        this.refreshButton.ActiveImage = null;
+        this.refreshButton.Anchor = System.Windows.Forms.AnchorStyles.None;
+        this.refreshButton.DisabledImage = null;
+        this.refreshButton.HoverImage = null;
+        this.refreshButton.Location = new System.Drawing.Point(265, 28);
+        this.refreshButton.Margin = new System.Windows.Forms.Padding(0, 0, 8, 0);
+        this.refreshButton.Name = "rdp_btnStop";
+        this.refreshButton.PressedImage = null;
+        this.refreshButton.RestImage = null;
+        this.refreshButton.Size = new System.Drawing.Size(16, 16);
+        this.refreshButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+        this.refreshButton.TabIndex = 7;
+        this.refreshButton.TabStop = false;
+        this.refreshButton.UseNativeDraw = false;
+        this.refreshButton.Click += new System.EventHandler(this.OnRefreshRequested);
         // 
         // leftIcon
         // 
@@ -356,10 +356,10 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.tabControl.TabSelectedColor = System.Drawing.Color.WhiteSmoke;
         this.tabControl.BackColor = System.Drawing.Color.White;
         this.tabControl.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(111)))), ((int)(((byte)(155)))), ((int)(((byte)(173)))));
-        this.tabControl.Controls.Add(this.disabledPage);
-        this.tabControl.Controls.Add(this.clientsTab);
-        this.tabControl.Controls.Add(this.internetTab);
-        this.tabControl.Controls.Add(this.helpTab);
+        this.tabControl.Controls.Add(this.networkTab);
+        this.tabControl.Controls.Add(this.sharingTab);
+        this.tabControl.Controls.Add(this.logTab);
+        this.tabControl.Controls.Add(this.optionsTab);
         this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tabControl.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.tabControl.SelectedIndex = -1;
@@ -369,7 +369,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.tabControl.Name = "mainTabsControl";
         this.tabControl.Appearance = TabAppearance.Buttons;
         this.tabControl.BorderWidth = 1;
-        this.tabControl.SelectedTab = this.clientsTab;
+        this.tabControl.SelectedTab = this.sharingTab;
         this.tabControl.Size = new System.Drawing.Size(283, 361);
         this.tabControl.TabFont = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
         this.tabControl.TabForeColor = System.Drawing.Color.Black;
@@ -383,17 +383,17 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.tabControl.Text = "mainTabsControl";
         this.tabControl.TabPageSwitching += new System.EventHandler(this.LeftPanelButtonClicked);
         // 
-        // disabledPage
+        // networkTab
         // 
-        this.disabledPage.AutoScroll = true;
-        this.disabledPage.Controls.Add(this.statusLayout);
-        this.disabledPage.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.disabledPage.ImageIndex = -1;
-        this.disabledPage.Location = new System.Drawing.Point(2, 23);
-        this.disabledPage.Name = "networkTab";
-        this.disabledPage.Size = new System.Drawing.Size(287, 336);
-        this.disabledPage.TabIndex = 0;
-        this.disabledPage.Text = "Wi-Fi";
+        this.networkTab.AutoScroll = true;
+        this.networkTab.Controls.Add(this.statusLayout);
+        this.networkTab.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.networkTab.ImageIndex = -1;
+        this.networkTab.Location = new System.Drawing.Point(2, 23);
+        this.networkTab.Name = "networkTab";
+        this.networkTab.Size = new System.Drawing.Size(287, 336);
+        this.networkTab.TabIndex = 0;
+        this.networkTab.Text = "Wi-Fi";
         // 
         // statusLayout
         // 
@@ -424,7 +424,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.actionButton.TabIndex = 10;
         this.actionButton.Text = "Start Wi-Fi Sharing";
         this.actionButton.UseVisualStyleBackColor = false;
-        this.actionButton.Click += new System.EventHandler(this.OnFirstShow);
+        this.actionButton.Click += new System.EventHandler(this.actionButton_Click);
         // 
         // detailsLayout
         // 
@@ -440,7 +440,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.detailsLayout.Controls.Add(this.warningPanel, 0, 0);
         this.detailsLayout.Controls.Add(this.passwordFlow, 0, 2);
         this.detailsLayout.Controls.Add(this.clientLayout, 0, 4);
-        this.detailsLayout.Controls.Add(this.actionFlow, 0, 6);
+        this.detailsLayout.Controls.Add(this.interfaceSettingsFlow, 0, 6);
         this.detailsLayout.Dock = System.Windows.Forms.DockStyle.Fill;
         this.detailsLayout.Location = new System.Drawing.Point(3, 0);
         this.detailsLayout.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
@@ -473,7 +473,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.interfaceCombo.Name = "networkName_ddlist";
         this.interfaceCombo.Size = new System.Drawing.Size(271, 22);
         this.interfaceCombo.TabIndex = 5;
-        this.interfaceCombo.SelectedIndexChanged += new System.EventHandler(this.ResetAndRefresh);
+        this.interfaceCombo.SelectedIndexChanged += new System.EventHandler(this.interfaceCombo_SelectedIndexChanged);
         // 
         // passwordBox
         // 
@@ -488,7 +488,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.passwordBox.PasswordChar = '\u2022';
         this.passwordBox.Size = new System.Drawing.Size(271, 20);
         this.passwordBox.TabIndex = 3;
-        this.passwordBox.TextChanged += new System.EventHandler(this.OnSecondaryActionRequested);
+        this.passwordBox.TextChanged += new System.EventHandler(this.passwordBox_TextChanged);
         this.passwordBox.Leave += new System.EventHandler(this.HidePasswordChar);
         this.passwordBox.Enter += new System.EventHandler(this.ShowPasswordChar);
         // 
@@ -504,7 +504,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.ssidBox.Name = "networkPassword_txtbox";
         this.ssidBox.Size = new System.Drawing.Size(271, 20);
         this.ssidBox.TabIndex = 1;
-        this.ssidBox.TextChanged += new System.EventHandler(this.OnPrimaryActionRequested);
+        this.ssidBox.TextChanged += new System.EventHandler(this.ssidBox_TextChanged);
         // 
         // footerView
         // 
@@ -587,7 +587,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.modeCombo.Name = "security_ddList";
         this.modeCombo.Size = new System.Drawing.Size(259, 22);
         this.modeCombo.TabIndex = 8;
-        this.modeCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAllPanels);
+        this.modeCombo.SelectedIndexChanged += new System.EventHandler(this.modeCombo_SelectedIndexChanged);
         // 
         // adapterCombo
         // 
@@ -602,12 +602,12 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.adapterCombo.Name = "encryption_ddList";
         this.adapterCombo.Size = new System.Drawing.Size(259, 22);
         this.adapterCombo.TabIndex = 6;
-        this.adapterCombo.SelectedIndexChanged += new System.EventHandler(this.OnTertiaryActionRequested);
+        this.adapterCombo.SelectedIndexChanged += new System.EventHandler(this.adapterCombo_SelectedIndexChanged);
         // 
         // profileFlow
         // 
         this.profileFlow.AutoSize = true;
-        this.profileFlow.Controls.Add(this.bandLabel);
+        this.profileFlow.Controls.Add(this.adapterLabel);
         this.profileFlow.Controls.Add(this.profileErrorBox);
         this.profileFlow.Controls.Add(this.bandErrorBox);
         this.profileFlow.Controls.Add(this.footerLabel);
@@ -618,18 +618,18 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.profileFlow.Size = new System.Drawing.Size(79, 16);
         this.profileFlow.TabIndex = 9;
         // 
-        // bandLabel
+        // adapterLabel
         // 
-        this.bandLabel.AutoSize = true;
-        this.bandLabel.Dock = System.Windows.Forms.DockStyle.Left;
-        this.bandLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-        this.bandLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-        this.bandLabel.Location = new System.Drawing.Point(3, 0);
-        this.bandLabel.Name = "networkName_lblCaption";
-        this.bandLabel.Size = new System.Drawing.Size(35, 16);
-        this.bandLabel.TabIndex = 4;
-        this.bandLabel.Text = "SSID";
-        this.bandLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.adapterLabel.AutoSize = true;
+        this.adapterLabel.Dock = System.Windows.Forms.DockStyle.Left;
+        this.adapterLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+        this.adapterLabel.ForeColor = System.Drawing.SystemColors.ControlText;
+        this.adapterLabel.Location = new System.Drawing.Point(3, 0);
+        this.adapterLabel.Name = "networkName_lblCaption";
+        this.adapterLabel.Size = new System.Drawing.Size(35, 16);
+        this.adapterLabel.TabIndex = 4;
+        this.adapterLabel.Text = "SSID";
+        this.adapterLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // profileErrorBox
         // 
@@ -668,7 +668,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         // bandFlow
         // 
         this.bandFlow.AutoSize = true;
-        this.bandFlow.Controls.Add(this.apModeLabel);
+        this.bandFlow.Controls.Add(this.modeLabel);
         this.bandFlow.Controls.Add(this.channelErrorBox);
         this.bandFlow.Dock = System.Windows.Forms.DockStyle.Left;
         this.bandFlow.Location = new System.Drawing.Point(0, 47);
@@ -677,18 +677,18 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.bandFlow.Size = new System.Drawing.Size(105, 16);
         this.bandFlow.TabIndex = 10;
         // 
-        // apModeLabel
+        // modeLabel
         // 
-        this.apModeLabel.AutoSize = true;
-        this.apModeLabel.Dock = System.Windows.Forms.DockStyle.Left;
-        this.apModeLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-        this.apModeLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-        this.apModeLabel.Location = new System.Drawing.Point(3, 0);
-        this.apModeLabel.Name = "hotspotStatus_lblHotspotStatus";
-        this.apModeLabel.Size = new System.Drawing.Size(83, 16);
-        this.apModeLabel.TabIndex = 8;
-        this.apModeLabel.Text = "Wi-Fi Status:";
-        this.apModeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.modeLabel.AutoSize = true;
+        this.modeLabel.Dock = System.Windows.Forms.DockStyle.Left;
+        this.modeLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+        this.modeLabel.ForeColor = System.Drawing.SystemColors.ControlText;
+        this.modeLabel.Location = new System.Drawing.Point(3, 0);
+        this.modeLabel.Name = "hotspotStatus_lblHotspotStatus";
+        this.modeLabel.Size = new System.Drawing.Size(83, 16);
+        this.modeLabel.TabIndex = 8;
+        this.modeLabel.Text = "Wi-Fi Status:";
+        this.modeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // channelErrorBox
         // 
@@ -835,7 +835,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         // 
         this.clientFlow.AutoSize = true;
         this.clientFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-        this.clientFlow.Controls.Add(this.comboLabel);
+        this.clientFlow.Controls.Add(this.interfaceLabel);
         this.clientFlow.Controls.Add(this.clientErrorBox);
         this.clientFlow.Controls.Add(this.interfaceAddressErrorBox);
         this.clientFlow.Controls.Add(this.headerLabel);
@@ -846,18 +846,18 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.clientFlow.TabIndex = 14;
         this.clientFlow.WrapContents = false;
         // 
-        // comboLabel
+        // interfaceLabel
         // 
-        this.comboLabel.AutoSize = true;
-        this.comboLabel.Dock = System.Windows.Forms.DockStyle.Left;
-        this.comboLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-        this.comboLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-        this.comboLabel.Location = new System.Drawing.Point(3, 0);
-        this.comboLabel.Name = "security_lblCaption";
-        this.comboLabel.Size = new System.Drawing.Size(51, 16);
-        this.comboLabel.TabIndex = 5;
-        this.comboLabel.Text = "Security";
-        this.comboLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.interfaceLabel.AutoSize = true;
+        this.interfaceLabel.Dock = System.Windows.Forms.DockStyle.Left;
+        this.interfaceLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+        this.interfaceLabel.ForeColor = System.Drawing.SystemColors.ControlText;
+        this.interfaceLabel.Location = new System.Drawing.Point(3, 0);
+        this.interfaceLabel.Name = "security_lblCaption";
+        this.interfaceLabel.Size = new System.Drawing.Size(51, 16);
+        this.interfaceLabel.TabIndex = 5;
+        this.interfaceLabel.Text = "Security";
+        this.interfaceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // clientErrorBox
         // 
@@ -904,29 +904,29 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.securityFlow.Size = new System.Drawing.Size(0, 0);
         this.securityFlow.TabIndex = 15;
         // 
-        // actionFlow
+        // interfaceSettingsFlow
         // 
-        this.actionFlow.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-        this.actionFlow.AutoSize = true;
-        this.actionFlow.Controls.Add(this.resetButton);
-        this.actionFlow.Location = new System.Drawing.Point(6, 143);
-        this.actionFlow.Margin = new System.Windows.Forms.Padding(6, 0, 6, 0);
-        this.actionFlow.Name = "networkTab_startBtnWrap";
-        this.actionFlow.Size = new System.Drawing.Size(269, 29);
-        this.actionFlow.TabIndex = 11;
+        this.interfaceSettingsFlow.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+        this.interfaceSettingsFlow.AutoSize = true;
+        this.interfaceSettingsFlow.Controls.Add(this.interfaceSettingsButton);
+        this.interfaceSettingsFlow.Location = new System.Drawing.Point(6, 143);
+        this.interfaceSettingsFlow.Margin = new System.Windows.Forms.Padding(6, 0, 6, 0);
+        this.interfaceSettingsFlow.Name = "networkTab_startBtnWrap";
+        this.interfaceSettingsFlow.Size = new System.Drawing.Size(269, 29);
+        this.interfaceSettingsFlow.TabIndex = 11;
         // 
-        // resetButton
+        // interfaceSettingsButton
         // 
-        this.resetButton.BackColor = System.Drawing.SystemColors.ButtonFace;
-        this.resetButton.Dock = System.Windows.Forms.DockStyle.Top;
-        this.resetButton.ForeColor = System.Drawing.Color.Black;
-        this.resetButton.Location = new System.Drawing.Point(3, 3);
-        this.resetButton.Name = "networkTab_startBtn";
-        this.resetButton.Size = new System.Drawing.Size(253, 23);
-        this.resetButton.TabIndex = 11;
-        this.resetButton.Text = "Start Wi-Fi Sharing";
-        this.resetButton.UseVisualStyleBackColor = false;
-        this.resetButton.Click += new System.EventHandler(this.adapterList_SelectedIndexChanged);
+        this.interfaceSettingsButton.BackColor = System.Drawing.SystemColors.ButtonFace;
+        this.interfaceSettingsButton.Dock = System.Windows.Forms.DockStyle.Top;
+        this.interfaceSettingsButton.ForeColor = System.Drawing.Color.Black;
+        this.interfaceSettingsButton.Location = new System.Drawing.Point(3, 3);
+        this.interfaceSettingsButton.Name = "networkTab_startBtn";
+        this.interfaceSettingsButton.Size = new System.Drawing.Size(253, 23);
+        this.interfaceSettingsButton.TabIndex = 11;
+        this.interfaceSettingsButton.Text = "Start Wi-Fi Sharing";
+        this.interfaceSettingsButton.UseVisualStyleBackColor = false;
+        this.interfaceSettingsButton.Click += new System.EventHandler(this.interfaceSettingsButton_Click);
         // 
         // logoBox
         // 
@@ -939,16 +939,16 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.logoBox.TabStop = false;
         this.logoBox.Click += new System.EventHandler(this.logoBox_Click);
         // 
-        // clientsTab
+        // sharingTab
         // 
-        this.clientsTab.Controls.Add(this.footerLayout);
-        this.clientsTab.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.clientsTab.ImageIndex = -1;
-        this.clientsTab.Location = new System.Drawing.Point(2, 23);
-        this.clientsTab.Name = "workingTab";
-        this.clientsTab.Size = new System.Drawing.Size(279, 336);
-        this.clientsTab.TabIndex = 1;
-        this.clientsTab.Text = "Sharing";
+        this.sharingTab.Controls.Add(this.footerLayout);
+        this.sharingTab.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.sharingTab.ImageIndex = -1;
+        this.sharingTab.Location = new System.Drawing.Point(2, 23);
+        this.sharingTab.Name = "workingTab";
+        this.sharingTab.Size = new System.Drawing.Size(279, 336);
+        this.sharingTab.TabIndex = 1;
+        this.sharingTab.Text = "Sharing";
         // 
         // footerLayout
         // 
@@ -1032,7 +1032,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.checkLayout.ColumnCount = 2;
         this.checkLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
         this.checkLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 36F));
-        this.checkLayout.Controls.Add(this.autoStartCheckBox, 0, 1);
+        this.checkLayout.Controls.Add(this.localAccessCheckBox, 0, 1);
         this.checkLayout.Controls.Add(this.internetCheckBox, 0, 0);
         this.checkLayout.Controls.Add(this.upgradeButton, 1, 0);
         this.checkLayout.Controls.Add(this.helpButton, 1, 1);
@@ -1046,19 +1046,19 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.checkLayout.Size = new System.Drawing.Size(275, 48);
         this.checkLayout.TabIndex = 3;
         // 
-        // autoStartCheckBox
+        // localAccessCheckBox
         // 
-        this.autoStartCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-        this.autoStartCheckBox.AutoSize = true;
-        this.autoStartCheckBox.ForeColor = System.Drawing.Color.Black;
-        this.autoStartCheckBox.Location = new System.Drawing.Point(5, 27);
-        this.autoStartCheckBox.Margin = new System.Windows.Forms.Padding(5, 3, 3, 3);
-        this.autoStartCheckBox.Name = "workingTab_displayLogChkBox";
-        this.autoStartCheckBox.Size = new System.Drawing.Size(231, 18);
-        this.autoStartCheckBox.TabIndex = 3;
-        this.autoStartCheckBox.Text = "Disable hotspot when computer goes idle";
-        this.autoStartCheckBox.UseVisualStyleBackColor = true;
-        this.autoStartCheckBox.CheckStateChanged += new System.EventHandler(this.OnLocalAccessChanged);
+        this.localAccessCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+        this.localAccessCheckBox.AutoSize = true;
+        this.localAccessCheckBox.ForeColor = System.Drawing.Color.Black;
+        this.localAccessCheckBox.Location = new System.Drawing.Point(5, 27);
+        this.localAccessCheckBox.Margin = new System.Windows.Forms.Padding(5, 3, 3, 3);
+        this.localAccessCheckBox.Name = "workingTab_displayLogChkBox";
+        this.localAccessCheckBox.Size = new System.Drawing.Size(231, 18);
+        this.localAccessCheckBox.TabIndex = 3;
+        this.localAccessCheckBox.Text = "Disable hotspot when computer goes idle";
+        this.localAccessCheckBox.UseVisualStyleBackColor = true;
+        this.localAccessCheckBox.CheckStateChanged += new System.EventHandler(this.OnLocalAccessChanged);
         // 
         // internetCheckBox
         // 
@@ -1114,16 +1114,16 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.helpButton.Visible = false;
         this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
         // 
-        // internetTab
+        // logTab
         // 
-        this.internetTab.Controls.Add(this.clientManager);
-        this.internetTab.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.internetTab.ImageIndex = -1;
-        this.internetTab.Location = new System.Drawing.Point(2, 23);
-        this.internetTab.Name = "logTab";
-        this.internetTab.Size = new System.Drawing.Size(279, 312);
-        this.internetTab.TabIndex = 2;
-        this.internetTab.Text = "Log";
+        this.logTab.Controls.Add(this.clientManager);
+        this.logTab.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.logTab.ImageIndex = -1;
+        this.logTab.Location = new System.Drawing.Point(2, 23);
+        this.logTab.Name = "logTab";
+        this.logTab.Size = new System.Drawing.Size(279, 312);
+        this.logTab.TabIndex = 2;
+        this.logTab.Text = "Log";
         // 
         // clientManager
         //
@@ -1134,17 +1134,17 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.clientManager.Size = new System.Drawing.Size(279, 312);
         this.clientManager.TabIndex = 0;
         // 
-        // helpTab
+        // optionsTab
         // 
-        this.helpTab.AutoScroll = true;
-        this.helpTab.Controls.Add(this.accessPanel);
-        this.helpTab.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.helpTab.ImageIndex = -1;
-        this.helpTab.Location = new System.Drawing.Point(2, 23);
-        this.helpTab.Name = "optionsTab";
-        this.helpTab.Size = new System.Drawing.Size(287, 312);
-        this.helpTab.TabIndex = 3;
-        this.helpTab.Text = "Options";
+        this.optionsTab.AutoScroll = true;
+        this.optionsTab.Controls.Add(this.accessPanel);
+        this.optionsTab.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.optionsTab.ImageIndex = -1;
+        this.optionsTab.Location = new System.Drawing.Point(2, 23);
+        this.optionsTab.Name = "optionsTab";
+        this.optionsTab.Size = new System.Drawing.Size(287, 312);
+        this.optionsTab.TabIndex = 3;
+        this.optionsTab.Text = "Options";
         // 
         // accessPanel
         // 
@@ -1170,58 +1170,58 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         // TrayContextMenu
         // 
         this.TrayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.menuItemTwo,
-        this.menuItemFour});
+        this.exportMenuItem,
+        this.networkMenuItem});
         this.TrayContextMenu.Name = "contextMenuStrip1";
         this.TrayContextMenu.Size = new System.Drawing.Size(141, 48);
         // 
-        // menuItemTwo
+        // exportMenuItem
         // 
-        this.menuItemTwo.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.menuItemThree});
-        this.menuItemTwo.Name = "startIxledorMenuItem";
-        this.menuItemTwo.Size = new System.Drawing.Size(140, 22);
-        this.menuItemTwo.Text = "Restore WLAN";
-        this.menuItemTwo.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnDriveMenuItemClicked);
-        this.menuItemTwo.DropDownOpening += new System.EventHandler(this.OnRemovableMenuOpening);
+        this.exportMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.drivePlaceholderMenuItem});
+        this.exportMenuItem.Name = "startIxledorMenuItem";
+        this.exportMenuItem.Size = new System.Drawing.Size(140, 22);
+        this.exportMenuItem.Text = "Restore WLAN";
+        this.exportMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnDriveMenuItemClicked);
+        this.exportMenuItem.DropDownOpening += new System.EventHandler(this.OnRemovableMenuOpening);
         // 
-        // menuItemThree
+        // drivePlaceholderMenuItem
         // 
-        this.menuItemThree.Name = "removeSharedAdapterFilterMenuItem";
-        this.menuItemThree.Size = new System.Drawing.Size(117, 22);
-        this.menuItemThree.Text = "Remove shared NIC filter";
+        this.drivePlaceholderMenuItem.Name = "removeSharedAdapterFilterMenuItem";
+        this.drivePlaceholderMenuItem.Size = new System.Drawing.Size(117, 22);
+        this.drivePlaceholderMenuItem.Text = "Remove shared NIC filter";
         // 
-        // menuItemFour
+        // networkMenuItem
         // 
-        this.menuItemFour.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.menuItemFive,
-        this.wpsPushButtonItem,
-        this.menuItemSix});
-        this.menuItemFour.Name = "supportThisShareToolStripMenuItem";
-        this.menuItemFour.Size = new System.Drawing.Size(140, 22);
-        this.menuItemFour.Text = "<Loading Wi-Fi...>";
-        this.menuItemFour.Visible = false;
+        this.networkMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.wpsPinMenuItem,
+        this.wpsPushButtonMenuItem,
+        this.factoryResetMenuItem});
+        this.networkMenuItem.Name = "supportThisShareToolStripMenuItem";
+        this.networkMenuItem.Size = new System.Drawing.Size(140, 22);
+        this.networkMenuItem.Text = "<Loading Wi-Fi...>";
+        this.networkMenuItem.Visible = false;
         // 
-        // menuItemFive
+        // wpsPinMenuItem
         // 
-        this.menuItemFive.Name = "supportThisShareOption2";
-        this.menuItemFive.Size = new System.Drawing.Size(139, 22);
-        this.menuItemFive.Text = "<Loading ICS...>";
-        this.menuItemFive.Click += new System.EventHandler(this.OnWpsClick);
+        this.wpsPinMenuItem.Name = "supportThisShareOption2";
+        this.wpsPinMenuItem.Size = new System.Drawing.Size(139, 22);
+        this.wpsPinMenuItem.Text = "<Loading ICS...>";
+        this.wpsPinMenuItem.Click += new System.EventHandler(this.OnWpsClick);
         // 
-        // menuItemSix
+        // factoryResetMenuItem
         // 
-        this.menuItemSix.Name = "menuItemSix";
-        this.menuItemSix.Size = new System.Drawing.Size(139, 22);
-        this.menuItemSix.Text = "";
-        this.menuItemSix.Click += new System.EventHandler(this.OnResetClick);
+        this.factoryResetMenuItem.Name = "factoryResetMenuItem";
+        this.factoryResetMenuItem.Size = new System.Drawing.Size(139, 22);
+        this.factoryResetMenuItem.Text = "";
+        this.factoryResetMenuItem.Click += new System.EventHandler(this.OnResetClick);
         // 
-        // wpsPushButtonItem
+        // wpsPushButtonMenuItem
         // 
-        this.wpsPushButtonItem.Name = "wpsPushButtonItem";
-        this.wpsPushButtonItem.Size = new System.Drawing.Size(139, 22);
-        this.wpsPushButtonItem.Text = "";
-        this.wpsPushButtonItem.Click += new System.EventHandler(this.OnWpsPushButtonClick);
+        this.wpsPushButtonMenuItem.Name = "wpsPushButtonMenuItem";
+        this.wpsPushButtonMenuItem.Size = new System.Drawing.Size(139, 22);
+        this.wpsPushButtonMenuItem.Text = "";
+        this.wpsPushButtonMenuItem.Click += new System.EventHandler(this.OnWpsPushButtonClick);
         // 
         // toolTip
         // 
@@ -1250,18 +1250,18 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.TopMost = true;
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
-        this.ResizeEnd += new System.EventHandler(this.ToolStripVisibilityChanged);
+        this.ResizeEnd += new System.EventHandler(this.MainForm_ResizeEnd);
         this.rootLayout.ResumeLayout(false);
-        this.trayMenu.ResumeLayout(false);
+        this.newsMenu.ResumeLayout(false);
         this.contentLayout.ResumeLayout(false);
         this.contentLayout.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.minimizeButton)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.infoButton)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.powerButton)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.refreshButton)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.leftIcon)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.connectionIcon)).EndInit();
         this.tabControl.ResumeLayout(false);
-        this.disabledPage.ResumeLayout(false);
+        this.networkTab.ResumeLayout(false);
         this.statusLayout.ResumeLayout(false);
         this.statusLayout.PerformLayout();
         this.detailsLayout.ResumeLayout(false);
@@ -1291,9 +1291,9 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.clientFlow.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.clientErrorBox)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.interfaceAddressErrorBox)).EndInit();
-        this.actionFlow.ResumeLayout(false);
+        this.interfaceSettingsFlow.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.logoBox)).EndInit();
-        this.clientsTab.ResumeLayout(false);
+        this.sharingTab.ResumeLayout(false);
         this.footerLayout.ResumeLayout(false);
         this.footerLayout.PerformLayout();
         this.overlayPanel.ResumeLayout(false);
@@ -1304,9 +1304,9 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.checkLayout.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.upgradeButton)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.helpButton)).EndInit();
-        this.internetTab.ResumeLayout(false);
-        this.helpTab.ResumeLayout(false);
-        this.helpTab.PerformLayout();
+        this.logTab.ResumeLayout(false);
+        this.optionsTab.ResumeLayout(false);
+        this.optionsTab.PerformLayout();
         this.TrayContextMenu.ResumeLayout(false);
         this.ResumeLayout(false);
     }

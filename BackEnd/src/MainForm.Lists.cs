@@ -18,16 +18,16 @@ internal sealed partial class MainForm : Form
     /// <summary>
     /// This method updates the list that stores interface names.
     /// </summary>
-    /// <param name="_">Unused.</param>
-    /// <param name="_m">The IxledorNOWInterfaceData objects to be inserted in the list.</param>
-    void UpdateInterfaceList(string _, IxledorNOWServiceClient.IxledorNOWInterfaceData[] _m)
+    /// <param name="selectedGuid">Unused.</param>
+    /// <param name="interfaces">The IxledorNOWInterfaceData objects to be inserted in the list.</param>
+    void UpdateInterfaceList(string selectedGuid, IxledorNOWServiceClient.IxledorNOWInterfaceData[] interfaces)
     {
         // Layout is suspended here and resumed only at the end of the method, so every exit path
         // must fall through to ResumeLayout rather than return early.
         interfaceCombo.SuspendLayout();
         // A null or empty list replaces everything with two placeholder rows that carry no data,
         // and selects the second one, the license status text.
-        if (_m == null || _m.Length < 1)
+        if (interfaces == null || interfaces.Length < 1)
         {
             interfaceCombo.Items.Clear();
             ListDataWrapper nld = new ListDataWrapper();
@@ -35,7 +35,7 @@ internal sealed partial class MainForm : Form
             nld.data = null;
             interfaceCombo.Items.Add(nld);
             nld = new ListDataWrapper();
-            nld.name = GetLicenseStatusText();
+            nld.name = GetDefaultInterfaceText();
             nld.data = null;
             interfaceCombo.Items.Add(nld);
             interfaceCombo.SelectedIndex = 1;
@@ -69,7 +69,7 @@ internal sealed partial class MainForm : Form
                     else
                     {
                         IxledorNOWServiceClient.IxledorNOWInterfaceData cld = (IxledorNOWServiceClient.IxledorNOWInterfaceData)ld.data;
-                        foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in _m)
+                        foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in interfaces)
                         {
                             if (GuidsMatch(cld.Guid, ifacenowdata.Guid))
                             {
@@ -93,7 +93,7 @@ internal sealed partial class MainForm : Form
                 // control widen it.
                 float MaximumTextLength = interfaceCombo.Width;
 
-                foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in _m)
+                foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in interfaces)
                 {
                     if (ifacenowdata != null)
                     {
@@ -125,7 +125,7 @@ internal sealed partial class MainForm : Form
                                 // Type 9 interfaces get a suffix appended whenever type 3 is not
                                 // allowed by the configuration. The width below is measured on the
                                 // plain Name, without that suffix.
-                                if (ifacenowdata.Type == 9 && !appConfiguration.IsTypeAllowed(3))
+                                if (ifacenowdata.Type == 9 && !licenseManager.IsTypeAllowed(3))
                                 {
                                     nld.name += Branding.ControlPanel_LaunchForm_VirtualInterface_ListAppend;
                                 }
@@ -153,7 +153,7 @@ internal sealed partial class MainForm : Form
                     if (ld.data == null)
                     {
                         if ((ixledorState.data.internetGuid == StringTable.Get(-121972985) && ld.name == Branding.ControlPanel_LaunchForm_NoInterfaces_Combo) ||
-                            (ixledorState.data.internetGuid == IxledorNOWServiceClient.IxledorNOWInterfaceData.defaultGuid && IsInternetAdapterName(ld.name)))
+                            (ixledorState.data.internetGuid == IxledorNOWServiceClient.IxledorNOWInterfaceData.defaultGuid && IsDefaultInterfaceName(ld.name)))
                         {
                             if (interfaceCombo.SelectedIndex != i)
                                 interfaceCombo.SelectedIndex = i;
@@ -199,11 +199,11 @@ internal sealed partial class MainForm : Form
                 if (query2.settings.Length > 0)
                 {
                     settingsVisible = true;
-                    resetButton.Text = StringTable.Get(-121986690) + query.name + Branding.ControlPanel_LaunchForm_InterfaceButton_SettingsAppend;
+                    interfaceSettingsButton.Text = StringTable.Get(-121986690) + query.name + Branding.ControlPanel_LaunchForm_InterfaceButton_SettingsAppend;
                 }
             }
         }
-        actionFlow.Visible = settingsVisible;
+        interfaceSettingsFlow.Visible = settingsVisible;
     }
     /// <summary>
     /// This function updates the security mode combo box based on the selected adapter.
@@ -604,10 +604,10 @@ internal sealed partial class MainForm : Form
     /// <summary>
     /// This method updates the list that stores interface names.
     /// </summary>
-    void UpdateInternetList(string _, IxledorNOWServiceClient.IxledorNOWInterfaceData[] _m)
+    void UpdateAdapterList(string selectedGuid, IxledorNOWServiceClient.IxledorNOWInterfaceData[] interfaces)
     {
         adapterCombo.SuspendLayout();
-        if (_m == null || _m.Length < 1)
+        if (interfaces == null || interfaces.Length < 1)
         {
             adapterCombo.Items.Clear();
             ListDataWrapper nld = new ListDataWrapper();
@@ -639,7 +639,7 @@ internal sealed partial class MainForm : Form
                     // interface" placeholder has null data, so reading its Guid throws, the catch
                     // leaves found false, and the row is removed.
                     IxledorNOWServiceClient.IxledorNOWInterfaceData cld = (IxledorNOWServiceClient.IxledorNOWInterfaceData)ld.data;
-                    foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in _m)
+                    foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in interfaces)
                     {
                         if (GuidsMatch(cld.Guid, ifacenowdata.Guid))
                         {
@@ -661,7 +661,7 @@ internal sealed partial class MainForm : Form
                 float MaximumTextLength = adapterCombo.Width;
 
 
-                foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in _m)
+                foreach (IxledorNOWServiceClient.IxledorNOWInterfaceData ifacenowdata in interfaces)
                 {
                     if (ifacenowdata != null)
                     {
@@ -729,7 +729,7 @@ internal sealed partial class MainForm : Form
                                 {
                                     bool isActive = false;
                                     string operatingMode = string.Empty;
-                                    VirtualWiFiApp_GetState(ref isActive, ref operatingMode);
+                                    ReadHotspotState(ref isActive, ref operatingMode);
                                 }
                                 break;
                             }
@@ -786,7 +786,7 @@ internal sealed partial class MainForm : Form
             }
         }
         // This runs for both branches, before layout resumes.
-        UpdateSoloListStatus();
+        UpdateAdapterListWarning();
         adapterCombo.ResumeLayout();
     }
 

@@ -32,9 +32,9 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 			else if (ixledorState.data.currentAPMode.mode == IxledorAPMode.IxledorAPModeSimple && ixledorState.data.currentAPMode.enc == IxledorAPEncrypt.IxledorAPEncryptNone)
 				mode = string.Format(StringTable.Get(-121979970), ixledorState.data.ssid, ixledorState.data.password, StringTable.Get(-121975332));
 
-			WPSLib.WPS _wps = new WPSLib.WPS();
+			WPSLib.WPS wps = new WPSLib.WPS();
 			// The result of StartWPSPushButton is only logged. It never changes control flow.
-			Console.WriteLine("WPS Ext. Registrar Started: " + _wps.StartWPSPushButton(ixledorState.data.currentAPGuid, ixledorState.data.ssid, mode));
+			Console.WriteLine("WPS Ext. Registrar Started: " + wps.StartWPSPushButton(ixledorState.data.currentAPGuid, ixledorState.data.ssid, mode));
 		}
 		catch (Exception e) { Console.WriteLine(e.ToString()); }
 	}
@@ -231,7 +231,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 	private delegate void ApplyStatusAction();
 	private delegate void InterfacesUpdateHandler(string name, IxledorNOWInterfaceData[] interfaces);
 	private delegate void BannerListHandler(List<ListDataWrapper> banners);
-	private delegate void OpenUrlAction(IxledorNOWStatus status);
+	private delegate void StatusAction(IxledorNOWStatus status);
 
 	private enum ConnectionState
 	{

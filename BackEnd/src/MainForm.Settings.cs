@@ -25,7 +25,7 @@ internal sealed partial class MainForm : Form
             {
                 Errors err = new Errors();
                 err.errorCode = 3473944577u;
-                err.errorText = AppInfo.GetBrandingData().NameShort + I18nManager.LocalizedMessage("AdvancedView", "SETVALUES_NO_WIFI_error") + AppInfo.GetBrandingData().NameShort +
+                err.errorText = AppInfo.GetInstance().NameShort + I18nManager.LocalizedMessage("AdvancedView", "SETVALUES_NO_WIFI_error") + AppInfo.GetInstance().NameShort +
                                 I18nManager.LocalizedMessage("AdvancedView", "SETVALUES_NO_WIFI_instructions");
 
                 Exceptions.ShowError(err, I18nManager.LocalizedMessage("AdvancedView", "SETVALUES_NO_WIFI_header"), log);
@@ -41,7 +41,7 @@ internal sealed partial class MainForm : Form
                     choices[i] = clonables[i].ssid;
                 }
 
-                int pickedIndex = ChoiceDialog.ChoiceBox(AppInfo.GetBrandingData().NameLong + I18nManager.LocalizedMessage("AdvancedView", "CHOICE_BOX_Ask_User_To_Choose_A_SSID"), I18nManager.LocalizedMessage("AdvancedView", "CHOICE_BOX_File_Sharing_Quick_Answer"), choices);
+                int pickedIndex = ChoiceDialog.ChoiceBox(AppInfo.GetInstance().NameLong + I18nManager.LocalizedMessage("AdvancedView", "CHOICE_BOX_Ask_User_To_Choose_A_SSID"), I18nManager.LocalizedMessage("AdvancedView", "CHOICE_BOX_File_Sharing_Quick_Answer"), choices);
 
                 //Must cancel, return.
                 if (pickedIndex == -1) return;
@@ -119,7 +119,7 @@ internal sealed partial class MainForm : Form
     {
         return ixledorState.data;
     }
-    private void closeButton_Click(object sender, EventArgs e)
+    private void minimizeButton_Click(object sender, EventArgs e)
     {
         SaveHeightAndHide();
     }
@@ -192,33 +192,33 @@ internal sealed partial class MainForm : Form
 
     public bool GetUseUPnPServer()
     {
-        return IsUpstreamDirty();
+        return IsUPnPServerUsed();
     }
 
     public void SetUseUPnPServer(bool value)
     {
-        if (value != IsUpstreamDirty())
+        if (value != IsUPnPServerUsed())
         {
             // The value is read back after it is stored, so the service receives what was actually
             // kept.
-            SetUpstreamDirty(value);
-            serviceClient.SetUseUPnPServer(IsUpstreamDirty());
+            SetUPnPServerUsed(value);
+            serviceClient.SetUseUPnPServer(IsUPnPServerUsed());
         }
     }
 
     public bool GetUPnPForwarding()
     {
-        return IsPendingRefresh();
+        return IsUPnPForwardingOn();
     }
 
     public void SetUPnPForwarding(bool value)
     {
-        if (value != IsPendingRefresh())
+        if (value != IsUPnPForwardingOn())
         {
             // The value is read back after it is stored, so the service receives what was actually
             // kept.
-            SetPendingRefresh(value);
-            serviceClient.SetUPnPForwarding(IsPendingRefresh());
+            SetUPnPForwardingOn(value);
+            serviceClient.SetUPnPForwarding(IsUPnPForwardingOn());
         }
     }
 
@@ -320,7 +320,7 @@ internal sealed partial class MainForm : Form
         passwordBox.PasswordChar = '•';
 
         // Hiding the password also triggers the secondary action.
-        OnSecondaryActionRequested(sender, e);
+        passwordBox_TextChanged(sender, e);
     }
 
     /// <summary>
@@ -356,20 +356,20 @@ internal sealed partial class MainForm : Form
         clientManager.EnsureClient(c);
     }
 
-    private void ToolStripVisibilityChanged(object sender, EventArgs e)
+    private void MainForm_ResizeEnd(object sender, EventArgs e)
     {
         // The height is stored before repositioning, because PositionNearTray may depend on it.
-        AppController.BMIGlobalData.height = this.Height;
+        AppController.WindowSize.height = this.Height;
         PositionNearTray();
     }
 
-    private void moreButton_clicked(object sender, EventArgs e)
+    private void infoButton_Click(object sender, EventArgs e)
     {
         infoButton.ContextMenuStrip.Show(infoButton,
             infoButton.PointToClient(System.Windows.Forms.Cursor.Position));
     }
 
-    private void adapterList_SelectedIndexChanged(object sender, EventArgs e)
+    private void interfaceSettingsButton_Click(object sender, EventArgs e)
     {
         if (interfaceCombo.SelectedItem != null && interfaceCombo.SelectedItem is ListDataWrapper)
         {

@@ -113,7 +113,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         try
         {
             // error starts as true, so the label and combo are made visible only if
-            // CheckChannelCombo sets it to false.
+            // ValidateInterface sets it to false.
             bool error = true;
             string es = string.Empty;
 
@@ -121,7 +121,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
             if (!error)
             {
-                this.comboLabel.Visible = true;
+                this.interfaceLabel.Visible = true;
                 this.interfaceCombo.Visible = true;
             }
             ValidatePendingChanges();
@@ -149,7 +149,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         try
         {
             // The same pattern applies: error starts true and only an explicit false from
-            // CheckModeCombo reveals the mode controls. The flag is then reused by ValidateSsid.
+            // ValidateMode reveals the mode controls. The flag is then reused by ValidateSsid.
             bool error = true;
             string es = string.Empty;
 
@@ -157,14 +157,14 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
             if (!error)
             {
-                this.apModeLabel.Visible = true;
+                this.modeLabel.Visible = true;
                 this.modeCombo.Visible = true;
             }
 
             // The SSID is revalidated here because the reuse rule in ValidateSsid depends on the
             // selected mode and cipher.
             this.ValidateSsid(ref error, ref es);
-            GetChannelSettings();
+            GetEnteredSettings();
             ValidatePendingChanges();
 
         }
@@ -195,7 +195,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
             this.ValidatePassword(ref error, ref es);
             // es is cleared so the SSID tooltip and errorBox show only SSID problems, not the
-            // password message left by CheckNetworkPassword. The error flag is still shared
+            // password message left by ValidatePassword. The error flag is still shared
             // between the two checks.
             es = string.Empty;
             this.ValidateSsid(ref error, ref es);
@@ -224,7 +224,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
         try
         {
-            // The adapter label and combo are revealed only when CheckApAdapterCombo clears error.
+            // The adapter label and combo are revealed only when ValidateAdapter clears error.
             bool error = true;
             string es = string.Empty;
 
@@ -232,12 +232,12 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
             if (!error)
             {
-                this.bandLabel.Visible = true;
+                this.adapterLabel.Visible = true;
                 this.adapterCombo.Visible = true;
             }
 
             ValidatePendingChanges();
-            SetServiceFoundOptions();
+            EnsureServiceFoundHandler();
         }
         catch (Exception e)
         {
@@ -363,22 +363,22 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             case ConnectionState.Initializing:
             case ConnectionState.Restarting:
             case ConnectionState.Refreshing:
-                this.powerButton.Enabled = true;
-                this.powerButton.Image = this.powerButton.ActiveImage;
-                this.powerButton.UseNativeDraw = true;
+                this.refreshButton.Enabled = true;
+                this.refreshButton.Image = this.refreshButton.ActiveImage;
+                this.refreshButton.UseNativeDraw = true;
                 break;
             case ConnectionState.Disabled:
             case ConnectionState.Enabled:
             case ConnectionState.Update:
             case ConnectionState.Paused:
-                this.powerButton.Enabled = true;
-                this.powerButton.Image = this.powerButton.RestImage;
-                this.powerButton.UseNativeDraw = false;
+                this.refreshButton.Enabled = true;
+                this.refreshButton.Image = this.refreshButton.RestImage;
+                this.refreshButton.UseNativeDraw = false;
                 break;
             case ConnectionState.ServiceDown:
-                this.powerButton.Enabled = false;
-                this.powerButton.Image = this.powerButton.RestImage;
-                this.powerButton.UseNativeDraw = false;
+                this.refreshButton.Enabled = false;
+                this.refreshButton.Image = this.refreshButton.RestImage;
+                this.refreshButton.UseNativeDraw = false;
                 break;
         }
 
@@ -427,7 +427,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     public void UpdateClients(Ixledor.ServiceComms.IxledorNOWServiceClient.IxledorNOWClientData[] value)
     {
-        // clients is stored before the redraw is dispatched, so updateTable on the UI thread sees
+        // clients is stored before the redraw is dispatched, so UpdateClientList on the UI thread sees
         // the new array.
         clients = value;
         if (this.InvokeRequired == true)
@@ -436,7 +436,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            updateTable();
+            UpdateClientList();
         }
     }
 
@@ -591,34 +591,34 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// This getter and setter pair reads and writes the isShuttingDown field.
+    /// This getter and setter pair reads and writes the useUPnPServer field.
     /// </summary>
-    private bool IsUpstreamDirty()
+    private bool IsUPnPServerUsed()
     {
-        return isShuttingDown;
+        return useUPnPServer;
     }
 
-    private void SetUpstreamDirty(bool value)
+    private void SetUPnPServerUsed(bool value)
     {
-        if (isShuttingDown != value)
+        if (useUPnPServer != value)
         {
-            isShuttingDown = value;
+            useUPnPServer = value;
         }
     }
 
     /// <summary>
-    /// This getter and setter pair reads and writes the isStarted field.
+    /// This getter and setter pair reads and writes the upnpForwarding field.
     /// </summary>
-    private bool IsPendingRefresh()
+    private bool IsUPnPForwardingOn()
     {
-        return isStarted;
+        return upnpForwarding;
     }
 
-    private void SetPendingRefresh(bool value)
+    private void SetUPnPForwardingOn(bool value)
     {
-        if (isStarted != value)
+        if (upnpForwarding != value)
         {
-            isStarted = value;
+            upnpForwarding = value;
         }
     }
     #endregion
@@ -823,7 +823,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     private void OnRemovableMenuOpening(object sender, EventArgs e)
     {
-        LoadRemovableDrives(menuItemTwo);
+        LoadRemovableDrives(exportMenuItem);
     }
 
     /// <summary>
@@ -902,11 +902,11 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             if (ts == null)
             {
                 // The window is created and shown on a new thread, separate from the UI thread.
-                // ShowPIW is expected to run its own message loop there.
+                // ShowAndExport is expected to run its own message loop there.
                 ts = delegate
                 {
                     PleaseInsertWindow piw = new PleaseInsertWindow(di, hs);
-                    piw.ShowPIW();
+                    piw.ShowAndExport();
                 };
             }
 
@@ -977,9 +977,9 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
     private void ShowSettingsTabIfMain()
     {
         log.Debug("bottomTabs_TabChanged");
-        if (this.tabControl.CurrentPage == this.disabledPage)
+        if (this.tabControl.CurrentPage == this.networkTab)
         {
-            this.tabControl.setCurrent(this.clientsTab);
+            this.tabControl.setCurrent(this.sharingTab);
         }
     }
 
@@ -990,9 +990,9 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         try
         {
             log.Debug("Initializing Complete");
-            updateTable();
+            UpdateClientList();
             // Get the services list
-            UpdateInternetList(ixledorState.data.currentAPGuid, ixledorState.apList);
+            UpdateAdapterList(ixledorState.data.currentAPGuid, ixledorState.apList);
             UpdateInterfaceList(ixledorState.data.internetGuid, ixledorState.adaptList);
         }
         catch (Exception oops)
@@ -1021,7 +1021,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     private void RefreshTray()
     {
-        controller.StopService();
+        controller.RefreshTray();
     }
 
     private void ResetStatusViews()
@@ -1030,7 +1030,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         controller.UpdateAdaptList();
         controller.UpdateApList();
         controller.RefreshClients();
-        ResetModeCombo();
+        UpdateSecurityAndSSID();
         ResetChannelCombo();
     }
 
@@ -1092,7 +1092,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     private void RedrawClients()
     {
-        updateTable();
+        UpdateClientList();
     }
 
     private void RefreshViewOnCount()

@@ -38,14 +38,8 @@ internal sealed partial class MainForm : Form
 			RequestState(ConnectionState.Disabled);
 	}
 
-	/// <summary>Shows a transitional status of the service.</summary>
-	private void OpenUrlInBrowser(IxledorNOWStatus status)
-	{
-		ApplyServiceStatus(status);
-	}
-
 	/// <summary>Closes the connection to the service once the monitor has stopped.</summary>
-	private void StopService()
+	private void CloseServiceConnection()
 	{
 		try
 		{
@@ -57,7 +51,7 @@ internal sealed partial class MainForm : Form
 		}
 	}
 
-	private void VirtualWiFiApp_GetState(ref bool isActive, ref string operatingMode)
+	private void ReadHotspotState(ref bool isActive, ref string operatingMode)
 	{
 		try
 		{
@@ -89,7 +83,7 @@ internal sealed partial class MainForm : Form
 		}
 	}
 
-	private void SetServiceFoundOptions()
+	private void EnsureServiceFoundHandler()
 	{
 		if (serviceFoundHandler == null)
 			serviceFoundHandler = new ServiceFoundHandler(this.PostStatusUpdate);
@@ -106,7 +100,7 @@ internal sealed partial class MainForm : Form
 
 	#region Settings in the window
 	/// <summary>The settings the window holds, as the service takes them.</summary>
-	private HotspotSettings GetChannelSettings()
+	private HotspotSettings GetEnteredSettings()
 	{
 		HotspotSettings settings = new HotspotSettings();
 		settings.ssid = ssidBox.Text;
@@ -120,7 +114,7 @@ internal sealed partial class MainForm : Form
 		ListDataWrapper iface = interfaceCombo.SelectedItem as ListDataWrapper;
 		if (iface != null && iface.data is IxledorNOWInterfaceData)
 			settings.internetGuid = ((IxledorNOWInterfaceData)iface.data).Guid;
-		else if (iface != null && IsInternetAdapterName(iface.name))
+		else if (iface != null && IsDefaultInterfaceName(iface.name))
 			settings.internetGuid = IxledorNOWInterfaceData.defaultGuid;
 		else
 			settings.internetGuid = StringTable.Get(-121972985);
@@ -136,7 +130,7 @@ internal sealed partial class MainForm : Form
 		ValidateAll(out message);
 		if (GetState() != ConnectionState.Enabled && GetState() != ConnectionState.Update)
 			return;
-		HotspotSettings edited = GetChannelSettings();
+		HotspotSettings edited = GetEnteredSettings();
 		HotspotSettings current = ixledorState.data;
 		bool changed = edited.ssid != current.ssid || edited.password != current.password
 			|| !GuidsMatch(edited.currentAPGuid, current.currentAPGuid) || !GuidsMatch(edited.internetGuid, current.internetGuid)
@@ -167,14 +161,14 @@ internal sealed partial class MainForm : Form
 	}
 
 	/// <summary>The text of the interface row that leaves the choice to the service; it names the licence.</summary>
-	private string GetLicenseStatusText()
+	private string GetDefaultInterfaceText()
 	{
-		return Branding.ControlPanel_LaunchForm_DefaultInterface_Combo + " (" + appConfiguration.GetTypeLabel() + ")";
+		return Branding.ControlPanel_LaunchForm_DefaultInterface_Combo + " (" + licenseManager.GetTypeLabel() + ")";
 	}
 
-	private bool IsInternetAdapterName(string name)
+	private bool IsDefaultInterfaceName(string name)
 	{
-		return name == GetLicenseStatusText();
+		return name == GetDefaultInterfaceText();
 	}
 
 	private string GetApModeText(IxledorAPMode mode)
@@ -200,7 +194,7 @@ internal sealed partial class MainForm : Form
 
 	private void ShowModeControls()
 	{
-		this.apModeLabel.Visible = true;
+		this.modeLabel.Visible = true;
 		this.modeCombo.Visible = true;
 	}
 
@@ -212,15 +206,10 @@ internal sealed partial class MainForm : Form
 	}
 
 	/// <summary>Warns beside the network name when the adapter list holds only its placeholder.</summary>
-	private void UpdateSoloListStatus()
+	private void UpdateAdapterListWarning()
 	{
 		ListDataWrapper only = adapterCombo.Items.Count == 1 ? adapterCombo.Items[0] as ListDataWrapper : null;
 		adapterErrorBox.SetError(only != null && only.data == null ? only.name : null);
-	}
-
-	private void ResetModeCombo()
-	{
-		UpdateSecurityAndSSID();
 	}
 
 	private void ResetChannelCombo()
@@ -246,11 +235,11 @@ internal sealed partial class MainForm : Form
 	#endregion
 
 	#region Window
-	internal void ShowPositioned()
+	internal void ShowWindow()
 	{
 		if (InvokeRequired)
 		{
-			BeginInvoke(new ShowWindowAction(ShowPositioned));
+			BeginInvoke(new ShowWindowAction(ShowWindow));
 			return;
 		}
 		PositionNearTray();
@@ -259,14 +248,9 @@ internal sealed partial class MainForm : Form
 		lastShownTime = DateTime.Now;
 	}
 
-	private void ShowWindow()
-	{
-		ShowPositioned();
-	}
-
 	private void SaveHeightAndHide()
 	{
-		AppController.BMIGlobalData.height = Height;
+		AppController.WindowSize.height = Height;
 		Hide();
 	}
 
@@ -274,8 +258,8 @@ internal sealed partial class MainForm : Form
 	private void PositionNearTray()
 	{
 		Rectangle area = Screen.PrimaryScreen.WorkingArea;
-		if (AppController.BMIGlobalData.height > 0)
-			Height = AppController.BMIGlobalData.height;
+		if (AppController.WindowSize.height > 0)
+			Height = AppController.WindowSize.height;
 		Location = new Point(area.Right - Width, area.Bottom - Height);
 	}
 
@@ -283,11 +267,6 @@ internal sealed partial class MainForm : Form
 	{
 		CheckRegistryConflict();
 		CheckDriverConflicts();
-	}
-
-	private void InitBannedApNotifications()
-	{
-		FetchBanners();
 	}
 
 	/// <summary>An address of the product's web site.</summary>
@@ -306,7 +285,7 @@ internal sealed partial class MainForm : Form
 
 	#region Event handlers
 	/// <summary>The action button: retry the service, start, update or stop the hotspot.</summary>
-	private void OnFirstShow(object sender, EventArgs e)
+	private void actionButton_Click(object sender, EventArgs e)
 	{
 		try
 		{
@@ -328,7 +307,7 @@ internal sealed partial class MainForm : Form
 						Exceptions.ShowWarning(log, AppInfo.GetInstance().NameShort, message);
 						return;
 					}
-					HotspotSettings settings = GetChannelSettings();
+					HotspotSettings settings = GetEnteredSettings();
 					bool update = GetState() == ConnectionState.Update;
 					BeginServiceOperation();
 					if (update)
@@ -365,40 +344,40 @@ internal sealed partial class MainForm : Form
 	{
 		RequestState(ConnectionState.Refreshing);
 		new Thread(new ThreadStart(RefreshStatus)).Start();
-		SetServiceFoundOptions();
+		EnsureServiceFoundHandler();
 		ScanClientsForServices();
 	}
 
-	private void OnPrimaryActionRequested(object sender, EventArgs e)
+	private void ssidBox_TextChanged(object sender, EventArgs e)
 	{
 		ValidateSsidField();
 	}
 
-	private void OnSecondaryActionRequested(object sender, EventArgs e)
+	private void passwordBox_TextChanged(object sender, EventArgs e)
 	{
 		ValidatePassword();
 	}
 
-	private void ResetAndRefresh(object sender, EventArgs e)
+	private void interfaceCombo_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		UpdateInterfaceListSettingsButton();
 		ValidateChannel();
 	}
 
-	private void RefreshAllPanels(object sender, EventArgs e)
+	private void modeCombo_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		UpdatePasswordVisibility();
 		UpdateSecurityKeyTooltips();
 		ValidateApMode();
 	}
 
-	private void OnTertiaryActionRequested(object sender, EventArgs e)
+	private void adapterCombo_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		UpdateSecurityAndSSID();
 		ValidateInternet();
 	}
 
-	private void OnLinkDoubleClicked(object sender, EventArgs e)
+	private void OnNewsItemActivate(object sender, EventArgs e)
 	{
 		if (bannerList.SelectedItems.Count > 0 && bannerList.SelectedItems[0].Tag is string)
 			StartUrlOpener((string)bannerList.SelectedItems[0].Tag);
@@ -410,11 +389,11 @@ internal sealed partial class MainForm : Form
 	}
 
 	/// <summary>Removes the selected news item.</summary>
-	private void OnLinkOpenRequested(object sender, EventArgs e)
+	private void OnRemoveNewsItemClick(object sender, EventArgs e)
 	{
 		foreach (ListViewItem item in bannerList.SelectedItems.Cast<ListViewItem>().ToArray())
 			bannerList.Items.Remove(item);
-		ResizeServiceList();
+		ResizeNewsList();
 	}
 
 	private void logoBox_Click(object sender, EventArgs e)
@@ -471,7 +450,7 @@ internal sealed partial class MainForm : Form
 			ChoiceDialog.Layout(this, AppInfo.GetInstance().NameShort, new Label { AutoSize = true, Text = "Insert " + drive.RootDirectory + " and press OK to copy the hotspot's settings to it." });
 		}
 
-		public void ShowPIW()
+		public void ShowAndExport()
 		{
 			if (ShowDialog() != DialogResult.OK)
 				return;
@@ -482,18 +461,16 @@ internal sealed partial class MainForm : Form
 		}
 	}
 
-	private void updateTable() { UpdateClientList(); }
-
-	private ToolStripMenuItem wpsPushButtonItem;
+	private ToolStripMenuItem wpsPushButtonMenuItem;
 
 	/// <summary>The tray's submenu of the running network (WPS and reset) shows while the hotspot runs.</summary>
 	private void UpdateWpsMenu()
 	{
-		menuItemFour.Visible = currentState == ConnectionState.Enabled || currentState == ConnectionState.Update;
-		menuItemFour.Text = ixledorState.data.ssid;
-		menuItemFive.Text = Branding.Menu_WpsPin;
-		wpsPushButtonItem.Text = Branding.Menu_WpsPushButton;
-		menuItemSix.Text = Branding.Menu_FactoryReset;
+		networkMenuItem.Visible = currentState == ConnectionState.Enabled || currentState == ConnectionState.Update;
+		networkMenuItem.Text = ixledorState.data.ssid;
+		wpsPinMenuItem.Text = Branding.Menu_WpsPin;
+		wpsPushButtonMenuItem.Text = Branding.Menu_WpsPushButton;
+		factoryResetMenuItem.Text = Branding.Menu_FactoryReset;
 	}
 
 	private void OnWpsPushButtonClick(object sender, EventArgs e)

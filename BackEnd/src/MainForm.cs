@@ -29,7 +29,7 @@ internal sealed partial class MainForm : Form
 	private IxledorWCFClient serviceClient;
 	public static bool workingFlag;
 	private AppController controller;
-	private LicenseManager appConfiguration;
+	private LicenseManager licenseManager;
 	private static MainForm activeInstance;
 
 	private IContainer components;
@@ -37,14 +37,14 @@ internal sealed partial class MainForm : Form
 	private TableLayoutPanel contentLayout;
 	private Label statusLabel;
 	private Label detailLabel;
-	private ContextMenuStrip trayMenu;
-	private ToolStripMenuItem menuItemOne;
+	private ContextMenuStrip newsMenu;
+	private ToolStripMenuItem removeNewsItemMenuItem;
 	private PictureButton infoButton;
-	private ToolStripMenuItem menuItemTwo;
-	private ToolStripMenuItem menuItemThree;
-	private ToolStripMenuItem menuItemFour;
-	private ToolStripMenuItem menuItemFive;
-	private ToolStripMenuItem menuItemSix;
+	private ToolStripMenuItem exportMenuItem;
+	private ToolStripMenuItem drivePlaceholderMenuItem;
+	private ToolStripMenuItem networkMenuItem;
+	private ToolStripMenuItem wpsPinMenuItem;
+	private ToolStripMenuItem factoryResetMenuItem;
 	public ContextMenuStrip TrayContextMenu;
 	private ToolTip toolTip;
 	private WebBrowser browser;
@@ -52,15 +52,15 @@ internal sealed partial class MainForm : Form
 	private ListView bannerList;
 	private ColumnHeader primaryColumn;
 	private PageNavigator tabControl;
-	private YaTabPage disabledPage;
-	private YaTabPage clientsTab;
-	private YaTabPage internetTab;
+	private YaTabPage networkTab;
+	private YaTabPage sharingTab;
+	private YaTabPage logTab;
 	private StatusView statusView;
-	private YaTabPage helpTab;
+	private YaTabPage optionsTab;
 	private ClientView clientView;
 	private ListPanel accessPanel;
 	private ClientManager clientManager;
-	private PictureButton powerButton;
+	private PictureButton refreshButton;
 	private PictureButton minimizeButton;
 	private TableLayoutPanel statusLayout;
 	private TableLayoutPanel detailsLayout;
@@ -85,10 +85,10 @@ internal sealed partial class MainForm : Form
 	private Label headerLabel;
 	private Label footerLabel;
 	private FlowLayoutPanel profileFlow;
-	private Label bandLabel;
+	private Label adapterLabel;
 	private ErrorBox profileErrorBox;
 	private FlowLayoutPanel bandFlow;
-	private Label apModeLabel;
+	private Label modeLabel;
 	private ErrorBox channelErrorBox;
 	private ErrorBox bandErrorBox;
 	private ErrorBox adapterErrorBox;
@@ -96,12 +96,12 @@ internal sealed partial class MainForm : Form
 	private PictureBox connectionIcon;
 	private TableLayoutPanel clientLayout;
 	private FlowLayoutPanel clientFlow;
-	private Label comboLabel;
+	private Label interfaceLabel;
 	private ErrorBox clientErrorBox;
 	private ErrorBox interfaceAddressErrorBox;
 	private FlowLayoutPanel securityFlow;
-	private FlowLayoutPanel actionFlow;
-	private Button resetButton;
+	private FlowLayoutPanel interfaceSettingsFlow;
+	private Button interfaceSettingsButton;
 	private TableLayoutPanel footerLayout;
 	private Panel overlayPanel;
 	private TableLayoutPanel listLayout;
@@ -109,7 +109,7 @@ internal sealed partial class MainForm : Form
 	private Label emptyLabel;
 	private CheckBox internetCheckBox;
 	private TableLayoutPanel checkLayout;
-	private CheckBox autoStartCheckBox;
+	private CheckBox localAccessCheckBox;
 	private PictureButton upgradeButton;
 	private PictureButton helpButton;
 
@@ -120,8 +120,8 @@ internal sealed partial class MainForm : Form
 	private bool hasInternet;
 	public IxledorInfo ixledorInfo;
 	private IxledorNOWStatus nowStatus;
-	private bool isShuttingDown;
-	private bool isStarted;
+	private bool useUPnPServer;
+	private bool upnpForwarding;
 
 	[DllImport("user32.dll", EntryPoint = "GetSystemMetrics")]
 	private static extern int GetSystemMetrics(SystemMetric metric);
@@ -144,20 +144,20 @@ internal sealed partial class MainForm : Form
 	public static bool isRunning = false;
 	public static bool pendingCleanup = false;
 	private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(MainForm));
-	private static string defaultStatus = "I_Am_None_89510cb8161f46acb516d54e5315330";
+	private static string advisoryTag = "I_Am_None_89510cb8161f46acb516d54e5315330";
 	private static int maxBannerCount = 3;
 
 	internal MainForm(AppController appController, bool minimized, LicenseManager licenseManager)
 	{
 		activeInstance = this;
-		appConfiguration = licenseManager;
+		this.licenseManager = licenseManager;
 		InitializeComponent();
 
 		string extension;
 		// Without licence type 4 the SSID gets a fixed prefix. A theme extension is used only if
 		// it has at least 5 characters, and a trailing '-' is added when missing, so "Brand"
 		// becomes "Brand-".
-		if (!appConfiguration.IsTypeAllowed(4))
+		if (!licenseManager.IsTypeAllowed(4))
 		{
 			extension = StringTable.Get(-121975080);
 			if (!string.IsNullOrEmpty(AppInfo.GetTheme().SsidExtension) && AppInfo.GetTheme().SsidExtension.Length >= 5)
@@ -189,7 +189,7 @@ internal sealed partial class MainForm : Form
 		item.data = null;
 		interfaceCombo.Items.Add(item);
 		item = new ListDataWrapper();
-		item.name = GetLicenseStatusText();
+		item.name = GetDefaultInterfaceText();
 		item.data = null;
 		interfaceCombo.Items.Add(item);
 		// The licence status entry is added last and selected, so it shows as the default choice.
@@ -207,23 +207,23 @@ internal sealed partial class MainForm : Form
 		toolTip.SetToolTip(passwordLabel, StringTable.Get(-121974966));
 		toolTip.SetToolTip(passwordBox, StringTable.Get(-121974966));
 		toolTip.SetToolTip(actionButton, StringTable.Get(-121975013));
-		toolTip.SetToolTip(comboLabel, StringTable.Get(-121974984));
+		toolTip.SetToolTip(interfaceLabel, StringTable.Get(-121974984));
 		toolTip.SetToolTip(interfaceCombo, StringTable.Get(-121974984));
-		toolTip.SetToolTip(bandLabel, StringTable.Get(-121974811));
+		toolTip.SetToolTip(adapterLabel, StringTable.Get(-121974811));
 		toolTip.SetToolTip(adapterCombo, StringTable.Get(-121974811));
-		toolTip.SetToolTip(apModeLabel, StringTable.Get(-121974871));
+		toolTip.SetToolTip(modeLabel, StringTable.Get(-121974871));
 		toolTip.SetToolTip(modeCombo, StringTable.Get(-121974871));
-		toolTip.SetToolTip(powerButton, StringTable.Get(-121976722));
+		toolTip.SetToolTip(refreshButton, StringTable.Get(-121976722));
 		toolTip.SetToolTip(minimizeButton, StringTable.Get(-121976711));
-		toolTip.SetToolTip(autoStartCheckBox, StringTable.Get(-121976788));
+		toolTip.SetToolTip(localAccessCheckBox, StringTable.Get(-121976788));
 		toolTip.SetToolTip(internetCheckBox, StringTable.Get(-121976624));
 
 		// Licence type 8 gates the internet sharing and auto-start options; without it the upgrade
 		// and help buttons are shown instead.
-		if (!appConfiguration.IsTypeAllowed(8))
+		if (!licenseManager.IsTypeAllowed(8))
 		{
 			internetCheckBox.Enabled = false;
-			autoStartCheckBox.Enabled = false;
+			localAccessCheckBox.Enabled = false;
 			upgradeButton.Visible = true;
 			helpButton.Visible = true;
 		}
@@ -249,7 +249,7 @@ internal sealed partial class MainForm : Form
 			retryTimer.Interval = 30000d;
 			retryTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnRetryElapsed);
 			retryTimer.AutoReset = false;
-			ResizeServiceList();
+			ResizeNewsList();
 			ClearBrowser();
 			Bootstrapper.AddCallback(new Bootstrapper.BootstrapCallback(OnUpstreamReady));
 			// Service connection blocks with sleeps, so it runs on its own thread to keep the
@@ -278,7 +278,7 @@ internal sealed partial class MainForm : Form
 
 		try
 		{
-			InitBannedApNotifications();
+			FetchBanners();
 		}
 		catch (Exception ex)
 		{
@@ -333,8 +333,8 @@ internal sealed partial class MainForm : Form
 			serviceFoundHandler = new ServiceFoundHandler(this.PostStatusUpdate);
 		}
 		log.Debug("Scan for client icon ran: " + service.IP);
-		ServiceScanner hostSorter = new ServiceScanner(service.IP);
-		hostSorter.startScan(row.GetAdapterName(), serviceFoundHandler);
+		ServiceScanner scanner = new ServiceScanner(service.IP);
+		scanner.startScan(row.GetAdapterName(), serviceFoundHandler);
 	}
 
 	private void StartWorkerThread()
@@ -349,7 +349,7 @@ internal sealed partial class MainForm : Form
 		needsReload = true;
 	}
 
-	private void ShowServiceList()
+	private void ShowNewsList()
 	{
 		// ClearBrowser drops the browser, so there may be none to hide.
 		if (browser != null)
@@ -364,8 +364,8 @@ internal sealed partial class MainForm : Form
 	private void OnIdleTick()
 	{
 		idleTicks++;
-		// Counter is reset to 0 by ShowServiceList and set to 1000 by ResetRefreshState, so a
-		// reset triggers the check on the next tick while ShowServiceList waits six ticks.
+		// Counter is reset to 0 by ShowNewsList and set to 1000 by ResetRefreshState, so a
+		// reset triggers the check on the next tick while ShowNewsList waits six ticks.
 		if (idleTicks > 5)
 		{
 			try
@@ -374,7 +374,7 @@ internal sealed partial class MainForm : Form
 				{
 					if (!this.browserReady || browser == null || browser.IsOffline)
 					{
-						ShowServiceList();
+						ShowNewsList();
 					}
 					else
 					{
@@ -408,7 +408,7 @@ internal sealed partial class MainForm : Form
 	private void OnBrowserNavigating(object sender, ref object URL, ref object Flags, ref object TargetFrameName, ref bool Cancel)
 	{
 		log.Debug("WcCredsAllowed method was called, plumbing WC not to show user dialog");
-		ShowServiceList();
+		ShowNewsList();
 	}
 
 	private void OnFormClosing(object sender, CancelEventArgs e)
@@ -495,11 +495,11 @@ internal sealed partial class MainForm : Form
 		infoButton.PressedImage = t.LogoDown;
 		infoButton.RestImage = t.LogoDefault;
 
-		powerButton.ActiveImage = t.RefreshProgress;
-		powerButton.HoverImage = t.RefreshOver;
-		powerButton.Image = t.RefreshDefault;
-		powerButton.PressedImage = t.RefreshDown;
-		powerButton.RestImage = t.RefreshDefault;
+		refreshButton.ActiveImage = t.RefreshProgress;
+		refreshButton.HoverImage = t.RefreshOver;
+		refreshButton.Image = t.RefreshDefault;
+		refreshButton.PressedImage = t.RefreshDown;
+		refreshButton.RestImage = t.RefreshDefault;
 
 		tabControl.SetBackActiveColor(t.ColorTabActive);
 		tabControl.BackColor = t.ColorBackLight;
@@ -514,8 +514,8 @@ internal sealed partial class MainForm : Form
 		footerView.BackColor = t.ColorBackMediumDark;
 
 		statusLabel2.ForeColor = t.ColorFontDark;
-		apModeLabel.ForeColor = t.ColorFontDark;
-		bandLabel.ForeColor = t.ColorFontDark;
+		modeLabel.ForeColor = t.ColorFontDark;
+		adapterLabel.ForeColor = t.ColorFontDark;
 		emptyLabel.ForeColor = t.ColorFontDark;
 
 		accessPanel.BackColor = t.ColorBackLight;
@@ -749,8 +749,8 @@ internal sealed partial class MainForm : Form
 				{
 					// Failure to report the browser label is ignored, as it does not affect the
 					// hotspot.
-					serviceClient.SetReporterBrowser(AppInfo.GetTheme().NameShort + StringTable.Get(-121969456) + appConfiguration.GetTypeLabel());
-					Console.WriteLine(StringTable.Get(-121973435) + AppInfo.GetTheme().NameShort + StringTable.Get(-121969456) + appConfiguration.GetTypeLabel());
+					serviceClient.SetReporterBrowser(AppInfo.GetTheme().NameShort + StringTable.Get(-121969456) + licenseManager.GetTypeLabel());
+					Console.WriteLine(StringTable.Get(-121973435) + AppInfo.GetTheme().NameShort + StringTable.Get(-121969456) + licenseManager.GetTypeLabel());
 				}
 				catch (Exception)
 				{
@@ -806,7 +806,7 @@ internal sealed partial class MainForm : Form
 		RefreshAction refreshTray = null;
 
 		// Polls the service every 5 seconds until isRunning is cleared. Each pass holds syncLock
-		// while it talks to the service, but the 48-hour banned-AP refresh and the sleep run
+		// while it talks to the service, but the 48-hour news refresh and the sleep run
 		// outside the lock.
 		while (isRunning)
 		{
@@ -878,7 +878,7 @@ internal sealed partial class MainForm : Form
 
 						if (this.IsHandleCreated)
 						{
-							OpenUrlAction show = new OpenUrlAction(this.OpenUrlInBrowser);
+							StatusAction show = new StatusAction(this.ApplyServiceStatus);
 							this.BeginInvoke(show, GetServiceStatus());
 						}
 					}
@@ -965,7 +965,7 @@ internal sealed partial class MainForm : Form
 				}
 			}
 
-			// Refresh the banned ap list if it is older than 48 hours
+			// Refresh the news list if it is older than 48 hours
 			try
 			{
 				curDt = DateTime.Now;
@@ -974,7 +974,7 @@ internal sealed partial class MainForm : Form
 				// always exceeds 48 hours.
 				if (ts.TotalHours > 48)
 				{
-					InitBannedApNotifications();
+					FetchBanners();
 				}
 			}
 			catch (Exception ex)
@@ -991,11 +991,11 @@ internal sealed partial class MainForm : Form
 				log.Error(StringTable.Get(-121973169), ex);
 			}
 		}
-		// Runs only after the loop exits, so StopService happens on this worker thread once
+		// Runs only after the loop exits, so CloseServiceConnection happens on this worker thread once
 		// isRunning is false.
 		if (pendingCleanup)
 		{
-			StopService();
+			CloseServiceConnection();
 		}
 	}
 
@@ -1009,7 +1009,7 @@ internal sealed partial class MainForm : Form
 		toolTip.SetToolTip(infoButton, txt);
 	}
 
-	private void ResizeServiceList()
+	private void ResizeNewsList()
 	{
 		try
 		{
@@ -1057,7 +1057,7 @@ internal sealed partial class MainForm : Form
 					passwordBox.Text = ixledorState.data.password;
 				}
 
-				UpdateInternetList(ixledorState.data.currentAPGuid, ixledorState.apList);
+				UpdateAdapterList(ixledorState.data.currentAPGuid, ixledorState.apList);
 				this.UpdateInterfaceList(ixledorState.data.internetGuid, ixledorState.adaptList);
 			}
 		}

@@ -40,7 +40,6 @@ namespace Ixledor.ui
 		public readonly bool ShowBanners = true;
 
 		public static AppInfo GetInstance() { return instance; }
-		public static AppInfo GetBrandingData() { return GetInstance(); }
 		public static Ixledor.Branding.Theme GetTheme() { return theme; }
 	}
 
