@@ -143,16 +143,10 @@ internal sealed partial class MainForm : Form
     }
     private void BeginResetClients()
     {
-        // The action starts null, so a new delegate is built on every call. BeginInvoke needs a
-        // handle, so calls before the handle exists are dropped.
-        RefreshAction resetAction = null;
+        // BeginInvoke needs a handle, so calls before the handle exists are dropped.
         if (this.IsHandleCreated)
         {
-            if (resetAction == null)
-            {
-                resetAction = new RefreshAction(this.ResetClientPanels);
-            }
-            this.BeginInvoke(resetAction);
+            this.BeginInvoke(new RefreshAction(this.ResetClientPanels));
         }
     }
     internal void SetDoNotTrack(bool p)
@@ -501,8 +495,7 @@ internal sealed partial class MainForm : Form
         {
             return text;
         }
-        string source = text;
-        string[] words = source.Split(new char[] {
+        string[] words = text.Split(new char[] {
             ' '
         });
         StringBuilder builder = new StringBuilder();
@@ -535,15 +528,14 @@ internal sealed partial class MainForm : Form
             int count = 0;
             // At most maxBannerCount news items are listed; entries with the prefix do not count
             // toward the limit.
-            int maxCount = maxBannerCount;
             this.bannerList.Items.Clear();
             foreach (ListDataWrapper banner in banners)
             {
                 // Each name is cast to string and StartsWith is called on it, so a news item with
                 // no title element throws. That aborts the whole display, including the cache
                 // write.
-                string title = (string)banner.name;
-                if (!title.StartsWith(advisoryTag) && count < maxCount)
+                string title = banner.name;
+                if (!title.StartsWith(advisoryTag) && count < maxBannerCount)
                 {
                     ListViewItem item = new ListViewItem(new string[] {
                         title

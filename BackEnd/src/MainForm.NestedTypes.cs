@@ -59,7 +59,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 			// object.
 			lock (Owner.clientPanel)
 			{
-				foreach (ClientTile tile in ((TableLayoutPanel)Owner.clientPanel).Controls)
+				foreach (ClientTile tile in Owner.clientPanel.Controls)
 				{
 					IxledorNOWClientData client = (IxledorNOWClientData)tile.Tag;
 					// Tiles with no IP are skipped. The match is an exact string comparison, so

@@ -432,7 +432,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         clients = value;
         if (this.InvokeRequired == true)
         {
-            this.Invoke(new RefreshAction(RedrawClients));
+            this.Invoke(new RefreshAction(UpdateClientList));
         }
         else
         {
@@ -454,7 +454,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             clientCount = value;
             if (this.InvokeRequired == true)
             {
-                this.Invoke(new RefreshAction(RefreshViewOnCount));
+                this.Invoke(new RefreshAction(RefreshView));
             }
             else
             {
@@ -475,7 +475,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             hasInternet = value;
             if (this.InvokeRequired == true)
             {
-                this.Invoke(new RefreshAction(RefreshViewOnInternet));
+                this.Invoke(new RefreshAction(RefreshView));
             }
             else
             {
@@ -557,7 +557,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         {
             if (this.InvokeRequired == true)
             {
-                this.Invoke(new RefreshAction(RefreshViewOnInfo));
+                this.Invoke(new RefreshAction(RefreshView));
             }
             else
             {
@@ -581,7 +581,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             nowStatus = value;
             if (this.InvokeRequired == true)
             {
-                this.Invoke(new RefreshAction(RefreshViewOnStatus));
+                this.Invoke(new RefreshAction(RefreshView));
             }
             else
             {
@@ -775,8 +775,6 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
     /// </summary>
     private void OnWpsClick(object sender, EventArgs e)
     {
-        Thread newThread;
-        ThreadStart ts = null;
         string pin = ChoiceDialog.InputBox(Branding.Menu_WpsPin, Branding.Menu_WpsPin_DevicePin);
         if (pin == null)
         {
@@ -785,12 +783,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
         try
         {
-            if (ts == null)
-            {
-                ts = delegate { RunWpsPin(pin); };
-            }
-            newThread = new Thread(ts);
-            newThread.Start();
+            new Thread(() => RunWpsPin(pin)).Start();
         }
         catch (Exception oops)
         {
@@ -800,19 +793,9 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     private void OnResetClick(object sender, EventArgs e)
     {
-
-        Thread newThread;
-        ThreadStart ts = null;
-
         try
         {
-            if (ts == null)
-            {
-                ts = new ThreadStart(DoFactoryReset);
-            }
-
-            newThread = new Thread(ts);
-            newThread.Start();
+            new Thread(new ThreadStart(DoFactoryReset)).Start();
         }
         catch (Exception oops)
         {
@@ -894,24 +877,11 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     public static void ExportSettingsToDrive(DriveInfo di, Ixledor.ServiceComms.IxledorNOWServiceClient.HotspotSettings hs)
     {
-        Thread newThread;
-        ThreadStart ts = null;
-
         try
         {
-            if (ts == null)
-            {
-                // The window is created and shown on a new thread, separate from the UI thread.
-                // ShowAndExport is expected to run its own message loop there.
-                ts = delegate
-                {
-                    PleaseInsertWindow piw = new PleaseInsertWindow(di, hs);
-                    piw.ShowAndExport();
-                };
-            }
-
-            newThread = new Thread(ts);
-            newThread.Start();
+            // The window is created and shown on a new thread, separate from the UI thread.
+            // ShowAndExport is expected to run its own message loop there.
+            new Thread(() => new PleaseInsertWindow(di, hs).ShowAndExport()).Start();
         }
         catch (Exception oops)
         {
@@ -1036,83 +1006,38 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
 
     public void ScanClientsForServices()
     {
-        Ixledor.ServiceComms.IxledorNOWServiceClient.IxledorNOWClientData clientData;
-        ListPanel colL;
-
         // The panel is locked while it is enumerated, to guard against concurrent changes to its
         // tiles. Each tile's Tag must hold a IxledorNOWClientData.
-        Monitor.Enter(colL = this.clientPanel);
-        try
+        lock (this.clientPanel)
         {
             foreach (ClientTile cp in this.clientPanel.Controls)
             {
-                clientData = (Ixledor.ServiceComms.IxledorNOWServiceClient.IxledorNOWClientData)cp.Tag;
+                Ixledor.ServiceComms.IxledorNOWServiceClient.IxledorNOWClientData clientData = (Ixledor.ServiceComms.IxledorNOWServiceClient.IxledorNOWClientData)cp.Tag;
                 ServiceScanner scanner = new ServiceScanner(clientData.IP);
                 scanner.startScan(serviceFoundHandler);
             }
-        }
-        finally
-        {
-            Monitor.Exit(colL);
         }
     }
 
     private void ResetClientPanels()
     {
-        ListPanel colL;
-
         // The two panels are locked one after the other, never together, so this method never
         // holds both locks at once.
-        Monitor.Enter(colL = this.clientPanel);
-        try
+        lock (this.clientPanel)
         {
             foreach (ClientTile cp in this.clientPanel.Controls)
             {
                 cp.Reset();
             }
         }
-        finally
-        {
-            Monitor.Exit(colL);
-        }
 
-        Monitor.Enter(colL = this.accessPanel);
-        try
+        lock (this.accessPanel)
         {
             foreach (ClientTile cp in this.accessPanel.Controls)
             {
                 cp.Reset();
             }
         }
-        finally
-        {
-            Monitor.Exit(colL);
-        }
-    }
-
-    private void RedrawClients()
-    {
-        UpdateClientList();
-    }
-
-    private void RefreshViewOnCount()
-    {
-        RefreshView();
-    }
-
-    private void RefreshViewOnInternet()
-    {
-        RefreshView();
-    }
-
-    private void RefreshViewOnInfo()
-    {
-        RefreshView();
-    }
-
-    private void RefreshViewOnStatus()
-    {
-        RefreshView();
     }
 
     private void RunWpsPin(string pin)

@@ -265,8 +265,8 @@ internal sealed partial class MainForm : Form
 
 	private void RunStartupChecks()
 	{
-		CheckRegistryConflict();
-		CheckDriverConflicts();
+		CheckServiceUpgrade();
+		CheckOlderInstalls();
 	}
 
 	/// <summary>An address of the product's web site.</summary>

@@ -303,7 +303,6 @@ internal sealed partial class MainForm : Form
 
 	private void PostStatusUpdate(string nic, BaseServiceData serviceData, bool found)
 	{
-		RefreshAction d = null;
 		ServiceFoundContext context = new ServiceFoundContext();
 		context.Nic = nic;
 		context.ServiceData = serviceData;
@@ -313,11 +312,7 @@ internal sealed partial class MainForm : Form
 		// dropped.
 		if (this.IsHandleCreated)
 		{
-			if (d == null)
-			{
-				d = new RefreshAction(context.Apply);
-			}
-			this.BeginInvoke(d);
+			this.BeginInvoke(new RefreshAction(context.Apply));
 		}
 	}
 
@@ -424,27 +419,19 @@ internal sealed partial class MainForm : Form
 		this.Invoke(new RefreshAction(ShowBrowserWhenReady));
 	}
 
-	private void StartBackgroundTask(ref object ppDisp, ref bool Cancel, uint Flags, string UrlContext, string Url)
+	private void OnBrowserNewWindow(ref object ppDisp, ref bool Cancel, uint Flags, string UrlContext, string Url)
 	{
-		Thread thr;
-		Errors err;
-		ThreadStart ts = null;
-		UrlOpener nwd = new UrlOpener();
-		nwd.Url = Url;
+		UrlOpener opener = new UrlOpener();
+		opener.Url = Url;
 
 		try
 		{
-			System.Console.WriteLine(nwd.Url);
-			if (ts == null)
-			{
-				ts = new ThreadStart(nwd.OpenUrl);
-			}
-			thr = new Thread(ts);
-			thr.Start();
+			System.Console.WriteLine(opener.Url);
+			new Thread(new ThreadStart(opener.OpenUrl)).Start();
 		}
 		catch (Exception ex)
 		{
-			err = new Errors();
+			Errors err = new Errors();
 			err.errorText = "Unable to open a new window.";
 			err.errorCode = 3473965057u;
 			Ixledor.ui.Exceptions.ShowErrorForException(err, StringTable.Get(-121966878), log, ex);
@@ -555,7 +542,7 @@ internal sealed partial class MainForm : Form
 		RefreshStatus();
 	}
 
-	private void CheckRegistryConflict()
+	private void CheckServiceUpgrade()
 	{
 		try
 		{
@@ -579,7 +566,7 @@ internal sealed partial class MainForm : Form
 		}
 	}
 
-	private void CheckDriverConflicts()
+	private void CheckOlderInstalls()
 	{
 		log.Debug("Checking v8 installs");
 		RegistryKey downLevelCheck = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall", false);
@@ -798,8 +785,6 @@ internal sealed partial class MainForm : Form
 		IxledorNOWStatus previousStatus;
 		IxledorNOWResult r;
 		IxledorNOWClientData[] clientData;
-		DateTime curDt;
-		TimeSpan ts;
 
 		RefreshAction showSettings = null;
 		RefreshAction refreshAll = null;
@@ -968,8 +953,7 @@ internal sealed partial class MainForm : Form
 			// Refresh the news list if it is older than 48 hours
 			try
 			{
-				curDt = DateTime.Now;
-				ts = curDt.Subtract(lastBannerFetch);
+				TimeSpan ts = DateTime.Now.Subtract(lastBannerFetch);
 				// TimeSpan from lastBannerFetch; with the initial DateTime.MinValue the first pass
 				// always exceeds 48 hours.
 				if (ts.TotalHours > 48)
