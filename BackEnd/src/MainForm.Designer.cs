@@ -41,7 +41,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.passwordBox = new Ixledor.UiElements.ExtensionedTextBox();
         this.ssidBox = new Ixledor.UiElements.ExtensionedTextBox();
         this.footerView = new FooterView();
-        this.statusLabel2 = new System.Windows.Forms.Label();
+        this.advancedLabel = new System.Windows.Forms.Label();
         this.bottomLayout = new System.Windows.Forms.TableLayoutPanel();
         this.modeCombo = new Ixledor.UiElements.FlatComboBox();
         this.adapterCombo = new Ixledor.UiElements.FlatComboBox();
@@ -520,7 +520,7 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         // 
         // footerView.Panel1
         // 
-        this.footerView.Panel1.Controls.Add(this.statusLabel2);
+        this.footerView.Panel1.Controls.Add(this.advancedLabel);
         this.footerView.Panel1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.footerView.Panel1.Location = new System.Drawing.Point(2, 0);
         this.footerView.Panel1.Margin = new System.Windows.Forms.Padding(0);
@@ -541,18 +541,18 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
         this.footerView.Size = new System.Drawing.Size(271, 120);
         this.footerView.TabIndex = 6;
         // 
-        // statusLabel2
+        // advancedLabel
         // 
-        this.statusLabel2.Dock = System.Windows.Forms.DockStyle.Left;
-        this.statusLabel2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-        this.statusLabel2.ForeColor = System.Drawing.Color.Black;
-        this.statusLabel2.Location = new System.Drawing.Point(0, 0);
-        this.statusLabel2.Name = "advancedSettings_lblCaption";
-        this.statusLabel2.Padding = new System.Windows.Forms.Padding(1, 0, 0, 0);
-        this.statusLabel2.Size = new System.Drawing.Size(71, 25);
-        this.statusLabel2.TabIndex = 0;
-        this.statusLabel2.Text = "Advanced";
-        this.statusLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.advancedLabel.Dock = System.Windows.Forms.DockStyle.Left;
+        this.advancedLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+        this.advancedLabel.ForeColor = System.Drawing.Color.Black;
+        this.advancedLabel.Location = new System.Drawing.Point(0, 0);
+        this.advancedLabel.Name = "advancedSettings_lblCaption";
+        this.advancedLabel.Padding = new System.Windows.Forms.Padding(1, 0, 0, 0);
+        this.advancedLabel.Size = new System.Drawing.Size(71, 25);
+        this.advancedLabel.TabIndex = 0;
+        this.advancedLabel.Text = "Advanced";
+        this.advancedLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // bottomLayout
         // 

@@ -195,8 +195,8 @@ internal sealed partial class MainForm : Form
             ListDataWrapper query = (ListDataWrapper)(interfaceCombo.SelectedItem);
             if (query != null && query.data != null && query.data is IxledorNOWServiceClient.IxledorNOWInterfaceData)
             {
-                IxledorNOWServiceClient.IxledorNOWInterfaceData query2 = (IxledorNOWServiceClient.IxledorNOWInterfaceData)query.data;
-                if (query2.settings.Length > 0)
+                IxledorNOWServiceClient.IxledorNOWInterfaceData interfaceData = (IxledorNOWServiceClient.IxledorNOWInterfaceData)query.data;
+                if (interfaceData.settings.Length > 0)
                 {
                     settingsVisible = true;
                     interfaceSettingsButton.Text = StringTable.Get(-121986690) + query.name + Branding.ControlPanel_LaunchForm_InterfaceButton_SettingsAppend;
@@ -679,16 +679,16 @@ internal sealed partial class MainForm : Form
                                 found = true;
                                 bool fromUser = adapterCombo.SelectedItem == o;
                                 bool somethingChanged = false;
-                                // This flags a change when AnyValueSet says so, or when the old
+                                // This flags a change when HasNewValue says so, or when the old
                                 // value is empty, or when it differs from the new one. The same
                                 // pattern is used for Mac and Name.
-                                if (AnyValueSet(cld.Ip, ifacenowdata.Ip) || string.IsNullOrEmpty(cld.Ip) || !cld.Ip.Equals(ifacenowdata.Ip))
+                                if (HasNewValue(cld.Ip, ifacenowdata.Ip) || string.IsNullOrEmpty(cld.Ip) || !cld.Ip.Equals(ifacenowdata.Ip))
                                 {
                                     cld.Ip = ifacenowdata.Ip;
                                     somethingChanged = true;
                                 }
                                 
-                                if (AnyValueSet(cld.Mac, ifacenowdata.Mac) || string.IsNullOrEmpty(cld.Mac) || !cld.Mac.Equals(ifacenowdata.Mac))
+                                if (HasNewValue(cld.Mac, ifacenowdata.Mac) || string.IsNullOrEmpty(cld.Mac) || !cld.Mac.Equals(ifacenowdata.Mac))
                                 {
                                     cld.Mac = ifacenowdata.Mac;
                                     somethingChanged = true;
@@ -698,7 +698,7 @@ internal sealed partial class MainForm : Form
                                     cld.hasInternet = ifacenowdata.hasInternet;
                                     somethingChanged = true;
                                 }
-                                if (AnyValueSet(cld.Name, ifacenowdata.Name) || string.IsNullOrEmpty(cld.Name) || !cld.Name.Equals(ifacenowdata.Name))
+                                if (HasNewValue(cld.Name, ifacenowdata.Name) || string.IsNullOrEmpty(cld.Name) || !cld.Name.Equals(ifacenowdata.Name))
                                 {
                                     cld.Name = ifacenowdata.Name;
                                     somethingChanged = true;

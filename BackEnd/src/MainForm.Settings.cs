@@ -378,16 +378,16 @@ internal sealed partial class MainForm : Form
             if (w != null && w.data != null && w.data is IxledorNOWInterfaceData)
             {
                 IxledorNOWInterfaceData network = (IxledorNOWInterfaceData)w.data;
-                ClientSettingsForm m = new ClientSettingsForm(network.settings);
-                m.Location = MousePosition;
-                m.Show();
+                ClientSettingsForm settingsForm = new ClientSettingsForm(network.settings);
+                settingsForm.Location = MousePosition;
+                settingsForm.Show();
 
                 // The form is shown first and then moved so its bottom-right corner sits at the
                 // cursor. For example, a cursor at (800, 600) and a 300×200 form give (500, 400).
-                Point p1 = new Point(Cursor.Position.X, MousePosition.Y);
-                p1.X = p1.X - m.Size.Width;
-                p1.Y = p1.Y - m.Size.Height;
-                m.Location = p1;
+                Point corner = new Point(Cursor.Position.X, MousePosition.Y);
+                corner.X = corner.X - settingsForm.Size.Width;
+                corner.Y = corner.Y - settingsForm.Size.Height;
+                settingsForm.Location = corner;
             }
         }
     }

@@ -485,14 +485,14 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// The result is true whenever obj2 is non-null, whatever obj1 is. It is false only when obj2
-    /// is null.
+    /// The result is true whenever newValue is non-null, whatever oldValue is. It is false only
+    /// when newValue is null.
     /// </summary>
-    private bool AnyValueSet(object obj1, object obj2)
+    private bool HasNewValue(object oldValue, object newValue)
     {
-        if (obj1 == null && obj2 != null)
+        if (oldValue == null && newValue != null)
             return true;
-        else if (obj1 != null && obj2 != null)
+        else if (oldValue != null && newValue != null)
             return true;
 
         return false;
@@ -538,13 +538,13 @@ internal sealed partial class MainForm : System.Windows.Forms.Form
             // as a change. In practice CheckUpstream runs on almost every update that carries an
             // upstream interface.
             if (value.upstreamInterface == null || ixledorInfo.upstreamInterface == null || 
-                this.AnyValueSet(ixledorInfo.upstreamInterface.Guid, value.upstreamInterface.Guid) ||
+                this.HasNewValue(ixledorInfo.upstreamInterface.Guid, value.upstreamInterface.Guid) ||
                 !ixledorInfo.upstreamInterface.Guid.Equals(value.upstreamInterface.Guid) ||
-                this.AnyValueSet(ixledorInfo.upstreamInterface.Name, value.upstreamInterface.Name) ||
+                this.HasNewValue(ixledorInfo.upstreamInterface.Name, value.upstreamInterface.Name) ||
                 (ixledorInfo.upstreamInterface.Name != null && !ixledorInfo.upstreamInterface.Name.Equals(value.upstreamInterface.Name)) ||
-                this.AnyValueSet(ixledorInfo.upstreamInterface.Ip, value.upstreamInterface.Ip) ||
+                this.HasNewValue(ixledorInfo.upstreamInterface.Ip, value.upstreamInterface.Ip) ||
                 (ixledorInfo.upstreamInterface.Ip != null && !ixledorInfo.upstreamInterface.Ip.Equals(value.upstreamInterface.Ip)) ||
-                this.AnyValueSet(ixledorInfo.upstreamInterface.Mac, value.upstreamInterface.Mac) ||
+                this.HasNewValue(ixledorInfo.upstreamInterface.Mac, value.upstreamInterface.Mac) ||
                 (ixledorInfo.upstreamInterface.Mac != null && !ixledorInfo.upstreamInterface.Mac.Equals(value.upstreamInterface.Mac)))
             {
                 ixledorInfo.upstreamInterface = value.upstreamInterface;

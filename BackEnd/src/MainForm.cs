@@ -69,7 +69,7 @@ internal sealed partial class MainForm : Form
 	private ExtensionedTextBox ssidBox;
 	private FooterView footerView;
 	private Button actionButton;
-	private Label statusLabel2;
+	private Label advancedLabel;
 	private TableLayoutPanel bottomLayout;
 	private FlatComboBox modeCombo;
 	private FlatComboBox adapterCombo;
@@ -500,7 +500,7 @@ internal sealed partial class MainForm : Form
 
 		footerView.BackColor = t.ColorBackMediumDark;
 
-		statusLabel2.ForeColor = t.ColorFontDark;
+		advancedLabel.ForeColor = t.ColorFontDark;
 		modeLabel.ForeColor = t.ColorFontDark;
 		adapterLabel.ForeColor = t.ColorFontDark;
 		emptyLabel.ForeColor = t.ColorFontDark;
